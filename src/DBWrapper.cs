@@ -1041,7 +1041,7 @@ namespace PublicRelations
         }// search_orders
 
         /*  Function that retrieves and returns the lists of address - filtered */
-        public DataTable search_people(string search_string)
+        public DataTable search_people(string search_string, ArrayList values)
         {
             DataTable arr = new DataTable();
             string sqlStr = "SELECT *, CONCAT( Last, ' ', First) as Name  from people";
@@ -1054,6 +1054,7 @@ namespace PublicRelations
                 sqlStr += " order by Last ASC;";
             }
             MySqlCommand cmd = new MySqlCommand(sqlStr, this.sqlConn);
+            AddParameters(cmd, values);
             try
             {
                 // Retrieve data in a reader
@@ -1076,7 +1077,7 @@ namespace PublicRelations
         }//  search_people
 
         /*  Function that retrieves and returns the lists of address - filtered */
-        public DataTable xtra_people_search(string search_string)
+        public DataTable xtra_people_search(string search_string, ArrayList values)
         {
             DataTable arr = new DataTable();
             string sqlStr = "SELECT *, CONCAT( Last, ' ', First) as Name  from people";
@@ -1089,6 +1090,7 @@ namespace PublicRelations
                 sqlStr += " order by Last ASC;";
             }
             MySqlCommand cmd = new MySqlCommand(sqlStr, this.sqlConn);
+            AddParameters(cmd, values);
             try
             {
                 // Retrieve data in a reader

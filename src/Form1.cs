@@ -63,7 +63,7 @@ namespace PublicRelations
       this.panel1.Visible = true;
       DataTable ftable = new DataTable();
       // Each load opens its own connection and closes it once the table is bound.
-      DBWrapper db = new DBWrapper(Program.server_ip, Program.database, Program.username, "YOUR_DB_PASSWORD");
+      DBWrapper db = new DBWrapper(Program.server_ip, Program.database, Program.username, Program.password);
       db.Connect();
       ftable = db.carriers_list();
       tmimata.gridControl1.DataSource = ftable;
@@ -102,7 +102,7 @@ namespace PublicRelations
       foreis.Visible = true;
       this.panel1.Visible = true;
       DataTable ftable = new DataTable();
-      DBWrapper db = new DBWrapper(Program.server_ip, Program.database, Program.username, "YOUR_DB_PASSWORD");
+      DBWrapper db = new DBWrapper(Program.server_ip, Program.database, Program.username, Program.password);
       db.Connect();
       ftable = db.idrimata_list();
       foreis.gridControl1.DataSource = ftable;
@@ -130,7 +130,7 @@ namespace PublicRelations
       gegonota.Visible = true;
       this.panel1.Visible = true;
       DataTable gtable = new DataTable();
-      DBWrapper db = new DBWrapper(Program.server_ip, Program.database, Program.username, "YOUR_DB_PASSWORD");
+      DBWrapper db = new DBWrapper(Program.server_ip, Program.database, Program.username, Program.password);
       db.Connect();
       gtable = db.events_list();
       gegonota.gridControl1.DataSource = gtable;
@@ -152,7 +152,7 @@ namespace PublicRelations
       biblia.Visible = true;
       this.panel1.Visible = true;
       DataTable btable = new DataTable();
-      DBWrapper db = new DBWrapper(Program.server_ip, Program.database, Program.username, "YOUR_DB_PASSWORD");
+      DBWrapper db = new DBWrapper(Program.server_ip, Program.database, Program.username, Program.password);
       db.Connect();
       btable = db.books_list();
       biblia.gridControl1.DataSource = btable;
@@ -180,7 +180,7 @@ namespace PublicRelations
       epafes.Visible = true;
       this.panel1.Visible = true;
       DataTable ctable = new DataTable();
-      DBWrapper db = new DBWrapper(Program.server_ip, Program.database, Program.username, "YOUR_DB_PASSWORD");
+      DBWrapper db = new DBWrapper(Program.server_ip, Program.database, Program.username, Program.password);
       db.Connect();
       ctable = db.contacts_list();
       epafes.gridControl1.DataSource = ctable;
@@ -201,7 +201,7 @@ namespace PublicRelations
       this.panel1.Visible = true;
       paraggelies.Visible = true;
       DataTable otable = new DataTable();
-      DBWrapper db = new DBWrapper(Program.server_ip, Program.database, Program.username, "YOUR_DB_PASSWORD");
+      DBWrapper db = new DBWrapper(Program.server_ip, Program.database, Program.username, Program.password);
       db.Connect();
       otable = db.orders_list();
       paraggelies.gridControl1.DataSource = otable;

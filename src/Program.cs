@@ -27,6 +27,7 @@ namespace PublicRelations
         public static string database;
         public static string username;
         public static string remote_server;
+        public static string password;
         public static System.Collections.ArrayList server_settings;
         public static string version;
 
@@ -64,6 +65,7 @@ namespace PublicRelations
             database = server_settings[1].ToString();
             username = server_settings[2].ToString();
             remote_server = server_settings[3].ToString();
+            password = server_settings[4].ToString();
 
             //Check for newer version
 

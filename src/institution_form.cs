@@ -56,7 +56,7 @@ namespace PublicRelations
             this.row = row1;
             DataTable dataTable1 = new DataTable();
             DataTable dataTable2 = new DataTable();
-            DBWrapper dbWrapper = new DBWrapper(Program.server_ip, Program.database, Program.username, "db_password");
+            DBWrapper dbWrapper = new DBWrapper(Program.server_ip, Program.database, Program.username, Program.password);
             dbWrapper.Connect();
 
             // The combo's display and value columns below must exist in this table, or binding
@@ -114,7 +114,7 @@ namespace PublicRelations
             arr.Add((object)this.mail_box.Text);
             arr.Add((object)this.notes_box.Text);
 
-            DBWrapper dbWrapper = new DBWrapper(Program.server_ip, Program.database, Program.username, "db_password");
+            DBWrapper dbWrapper = new DBWrapper(Program.server_ip, Program.database, Program.username, Program.password);
             dbWrapper.Connect();
             // mode and row are passed through unchanged, so the wrapper decides between insert and
             // update. The form closes after the save whether or not a row changed.

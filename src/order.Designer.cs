@@ -87,7 +87,7 @@ namespace PublicRelations
                 System.Data.DataTable person_name = new System.Data.DataTable();                
                 System.Data.DataTable authors_list = new System.Data.DataTable();                        
                 System.Data.DataTable lesson = new System.Data.DataTable();                        
-                DBWrapper myNew = new DBWrapper(Program.server_ip, Program.database, Program.username, "newton");
+                DBWrapper myNew = new DBWrapper(Program.server_ip, Program.database, Program.username, Program.password);
                 myNew.Connect();
                 foreis = myNew.foreis_list();
                 myNew.title_list();
@@ -202,7 +202,7 @@ namespace PublicRelations
                 System.Data.DataTable lesson = new System.Data.DataTable();
                 System.Data.DataTable tmimata = new System.Data.DataTable();
                 //σύνδεση με τη βάση δεδομένων
-                DBWrapper myNew = new DBWrapper(Program.server_ip, Program.database, Program.username, "newton");
+                DBWrapper myNew = new DBWrapper(Program.server_ip, Program.database, Program.username, Program.password);
                 myNew.Connect();
                 //αποθήκευση στοιχειών από τη βάση
                 person_name = myNew.person_data(person_id);
@@ -241,7 +241,7 @@ namespace PublicRelations
         /// </summary>
         public void Get_Foreis()
         {
-            DBWrapper myNew = new DBWrapper(Program.server_ip, Program.database, Program.username, "newton");
+            DBWrapper myNew = new DBWrapper(Program.server_ip, Program.database, Program.username, Program.password);
             myNew.Connect();
             this.foreis_list = myNew.foreis_list();
             myNew.Disconnect();
@@ -252,7 +252,7 @@ namespace PublicRelations
         /// </summary>
         public void Get_Contacts()
         {
-            DBWrapper myNew = new DBWrapper(Program.server_ip, Program.database, Program.username, "newton");
+            DBWrapper myNew = new DBWrapper(Program.server_ip, Program.database, Program.username, Program.password);
             myNew.Connect();
             this.contact_list = myNew.contacts_list();
             myNew.Disconnect();
@@ -264,7 +264,7 @@ namespace PublicRelations
         /// </summary>
         public void Get_Authorlist()
         {
-            DBWrapper myNew = new DBWrapper(Program.server_ip, Program.database, Program.username, "newton");
+            DBWrapper myNew = new DBWrapper(Program.server_ip, Program.database, Program.username, Program.password);
             myNew.Connect();
             this.author_list = myNew.author_list();
             myNew.Disconnect();
@@ -276,7 +276,7 @@ namespace PublicRelations
         /// </summary>
         public void Get_Titlelist()
         {
-            DBWrapper myNew = new DBWrapper(Program.server_ip, Program.database, Program.username, "newton");
+            DBWrapper myNew = new DBWrapper(Program.server_ip, Program.database, Program.username, Program.password);
             myNew.Connect();
             this.title_list = myNew.title_list();
             myNew.Disconnect();
@@ -295,11 +295,11 @@ namespace PublicRelations
         private void inst_box_SelectedIndexChanged(object sender, System.EventArgs e)
         {
 
-            if (this.inst_box.SelectedIndex > 0 && this.start)
+            if (this.inst_box.SelectedIndex > -1 && this.start)
             {
 
                 System.Data.DataTable foreis_section = new System.Data.DataTable();
-                DBWrapper myNew = new DBWrapper(Program.server_ip, Program.database, Program.username, "newton");
+                DBWrapper myNew = new DBWrapper(Program.server_ip, Program.database, Program.username, Program.password);
                 myNew.Connect();
                 foreis_section = myNew.tmimata_list(Int32.Parse(this.inst_box.SelectedValue.ToString()));
                 myNew.Disconnect();
@@ -313,10 +313,10 @@ namespace PublicRelations
         private void author_combo_SelectedIndexChanged(object sender, System.EventArgs e)
         {
 
-            if (this.author_combo.SelectedIndex > 0 && this.start)
+            if (this.author_combo.SelectedIndex > -1 && this.start)
             {
                 System.Data.DataTable book_data = new System.Data.DataTable();
-                DBWrapper myNew = new DBWrapper(Program.server_ip, Program.database, Program.username, "newton");
+                DBWrapper myNew = new DBWrapper(Program.server_ip, Program.database, Program.username, Program.password);
                 myNew.Connect();
                 book_data = myNew.book_list(this.author_combo.Text);
                 myNew.Disconnect();
@@ -339,11 +339,10 @@ namespace PublicRelations
 
             if (this.mode == "insert")
             {
-                if (Int32.Parse(this.last_name_combo.SelectedValue.ToString()) == this.person_id) { }
-                else { temp.Add(this.last_name_combo.SelectedValue); }
+                this.person_id = Int32.Parse(this.last_name_combo.SelectedValue.ToString());
             }
             //ΕΚΤΕΛΕΙΤΑΙ ΣΤΟ add Η ΝΕΟ ΜΗΝΥΜΑ
-            else if (this.mode == "add" || this.mode == "update")
+            if (this.mode == "insert" || this.mode == "add" || this.mode == "update")
             {
                 //ruler 1
                 temp.Add(this.person_id); //χ
@@ -469,7 +468,7 @@ namespace PublicRelations
 
 
 
-                DBWrapper myNew = new DBWrapper(Program.server_ip, Program.database, Program.username, "newton");
+                DBWrapper myNew = new DBWrapper(Program.server_ip, Program.database, Program.username, Program.password);
                 myNew.Connect();
                 myNew.order_operations(this.mode, this.row, temp);
                 myNew.Disconnect();
@@ -509,13 +508,13 @@ namespace PublicRelations
         }
         private void last_name_combo_SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            if (this.last_name_combo.SelectedIndex > 0 && this.mode!="update")
+            if (this.last_name_combo.SelectedIndex > -1 && this.mode!="update")
             {
                 this.start = false;
                 this.class_combo.SelectedText = "";
                 System.Data.DataTable foreis_list = new System.Data.DataTable();
                 System.Data.DataTable lesson = new System.Data.DataTable();
-                DBWrapper myNew = new DBWrapper(Program.server_ip, Program.database, Program.username, "newton");
+                DBWrapper myNew = new DBWrapper(Program.server_ip, Program.database, Program.username, Program.password);
                 myNew.Connect();
                 lesson = myNew.get_lesson(Int32.Parse(this.last_name_combo.SelectedValue.ToString()));
                 foreis_list = myNew.person_data(Int32.Parse(this.last_name_combo.SelectedValue.ToString()));

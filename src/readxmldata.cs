@@ -17,8 +17,8 @@ namespace PublicRelations
     {
 
         /// <summary>
-        /// Reads connection.xml from the working directory and returns ip, database, username and
-        /// remote_ip, in that order.
+        /// Reads connection.xml from the working directory and returns ip, database, username,
+        /// remote_ip and password, in that order.
         /// </summary>
         public static ArrayList read()
         {
@@ -36,6 +36,7 @@ namespace PublicRelations
             XmlNode xDatabase = ipnode.Item(0).SelectSingleNode("database");
             XmlNode xUsername = ipnode.Item(0).SelectSingleNode("username");
             XmlNode xRemoteIP = ipnode.Item(0).SelectSingleNode("remote_ip");
+            XmlNode xPassword = ipnode.Item(0).SelectSingleNode("password");
             ArrayList string_to_return = new ArrayList();
             // A missing child element leaves its node null, so InnerText throws rather than adding
             // an empty entry.
@@ -43,6 +44,7 @@ namespace PublicRelations
             string_to_return.Add(xDatabase.InnerText);
             string_to_return.Add(xUsername.InnerText);
             string_to_return.Add(xRemoteIP.InnerText);
+            string_to_return.Add(xPassword.InnerText);
             return string_to_return;
         }
         /// <summary>

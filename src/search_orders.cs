@@ -65,7 +65,7 @@ namespace PublicRelations
 			DataTable d_foreis=new DataTable();
 			DataTable d_authors=new DataTable();
 			
-			DBWrapper mi_sql=new DBWrapper(Program.server_ip, Program.database, Program.username, "DB_PASSWORD_PLACEHOLDER");
+			DBWrapper mi_sql=new DBWrapper(Program.server_ip, Program.database, Program.username, Program.password);
 			mi_sql.Connect();
 			d_foreis=mi_sql.foreis_list();
 			d_authors=mi_sql.author_list();
@@ -534,7 +534,7 @@ namespace PublicRelations
 
 			DataTable search_order_dt=new DataTable();
 
-			DBWrapper mi_sql=new DBWrapper(Program.server_ip, Program.database, Program.username, "DB_PASSWORD_PLACEHOLDER");			
+			DBWrapper mi_sql=new DBWrapper(Program.server_ip, Program.database, Program.username, Program.password);			
 			mi_sql.Connect();
 			search_order_dt=mi_sql.search_orders(query_string);
 
@@ -578,7 +578,7 @@ namespace PublicRelations
 			{
 				DataTable d_tmimata=new DataTable();
 
-				DBWrapper mi_sql=new DBWrapper(Program.server_ip, Program.database, Program.username, "DB_PASSWORD_PLACEHOLDER");
+				DBWrapper mi_sql=new DBWrapper(Program.server_ip, Program.database, Program.username, Program.password);
 				mi_sql.Connect();
 				// SelectedValue is the institution's Spcode and must parse as an Int32, or this
 				// throws.
@@ -661,10 +661,11 @@ namespace PublicRelations
 			link.PrintingSystem.ExportToXls(filename);
 			
 			// Starts the file through its Windows file association, which opens it in the program
-			// registered for .xls.
+			// registered for .xls; Mono opens no document that way, so on Linux xdg-open is started.
 			Process myProcess;
 			myProcess = new Process();
-			myProcess.StartInfo.FileName=filename;
+			myProcess.StartInfo.FileName=Environment.OSVersion.Platform==PlatformID.Unix ? "xdg-open" : filename;
+			myProcess.StartInfo.Arguments=Environment.OSVersion.Platform==PlatformID.Unix ? "\""+filename.Replace('\\','/')+"\"" : "";
 			myProcess.Start();
 		}
 	}

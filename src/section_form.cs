@@ -347,7 +347,7 @@ namespace PublicRelations
         {
             InitializeComponent();
             System.Data.DataTable data1 = new System.Data.DataTable();
-            DBWrapper KratisisDB = new DBWrapper(Program.server_ip, Program.database, Program.username, "DB_PASSWORD_PLACEHOLDER");
+            DBWrapper KratisisDB = new DBWrapper(Program.server_ip, Program.database, Program.username, Program.password);
             KratisisDB.Connect();
             data1 = KratisisDB.idrimata_list();
             institution_combo.DataSource = data1;
@@ -414,7 +414,7 @@ namespace PublicRelations
             // stored in a box of this form.
             updateArrayList.Add(institution_combo.Text.ToString());
 
-            DBWrapper KratisisDB = new DBWrapper(Program.server_ip, Program.database, Program.username, "DB_PASSWORD_PLACEHOLDER");
+            DBWrapper KratisisDB = new DBWrapper(Program.server_ip, Program.database, Program.username, Program.password);
             KratisisDB.Connect();
             KratisisDB.section_operations(mode, row, updateArrayList);
             

@@ -1,0 +1,6 @@
+namespace PublicRelations
+{
+    public class order_search_grid : grid_control
+    {
+    }
+}
