@@ -536,7 +536,7 @@ namespace PublicRelations
             this.Controls.Add(this.groupPanel2);
             this.Controls.Add(this.groupPanel1);
             this.Name = "kartela";
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Καρτέλα Επαφής";
             this.groupPanel1.ResumeLayout(false);
             this.groupPanel2.ResumeLayout(false);

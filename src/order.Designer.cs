@@ -100,6 +100,9 @@ namespace PublicRelations
                     authors_list = myNew.author_list();                       
                     person_name = myNew.contacts_list();
                     lesson = myNew.get_lesson(Int32.Parse(this.person_id.ToString()));                    
+                    this.section_box.DataSource = myNew.tmimata_list(Int32.Parse(orders.Rows[0]["Spforeas"].ToString()));
+                    this.section_box.DisplayMember = "Name";
+                    this.section_box.ValueMember = "Spcode";
                     myNew.Disconnect();
 
                     //ΤΟΠΟΘΕΤΕΙ ΟΛΙΚΑ ΤΑ ΣΤΟΙΧΕΙΑ ΣΤΙΣ ΕΠΙΜΕΡΟΥΣ ΦΟΡΜΕΣ
@@ -216,7 +219,9 @@ namespace PublicRelations
                 this.author_combo.DisplayMember = "Author";
                 this.author_combo.ValueMember = "Spcode";
                 this.author_combo.SelectedIndex = -1;
-                this.inst_box.Text = person_name.Rows[0]["Ssforeas"].ToString();
+                this.inst_box.DataSource = person_name;
+                this.inst_box.DisplayMember = "Ssforeas";
+                this.inst_box.ValueMember = "Spforeas";
                 this.section_box.DataSource = tmimata;
                 this.section_box.DisplayMember = "Name";
                 this.section_box.ValueMember = "Spcode";

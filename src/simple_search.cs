@@ -93,7 +93,7 @@ namespace PublicRelations
             this.Controls.Add(this.gridControl1);
             this.Controls.Add(this.groupPanel1);
             this.Name = "simple_search";
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Απλή Αναζήτηση";
             this.groupPanel1.ResumeLayout(false);
             this.ResumeLayout(false);

@@ -7,7 +7,15 @@ namespace DevComponents.DotNetBar
     {
     }
 
+    /// <summary>
+    /// Has no window caption of its own: the RibbonControl (CaptionVisible) draws the title and the
+    /// close box, so the window is as high as its client area.
+    /// </summary>
     public class Office2007RibbonForm : Form
     {
+        public Office2007RibbonForm()
+        {
+            FormBorderStyle = FormBorderStyle.None;
+        }
     }
 }

@@ -1,6 +1,8 @@
 using System;
 using System.Data;
 using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.Editors.DateTimeAdv;
 using Xunit;
@@ -10,13 +12,12 @@ namespace PublicRelations.Tests
 {
     public class EventsBooksTests
     {
-        static DataTable Db(Func<DBWrapper, DataTable> call)
+        static DataTable List(Form1 main, string handler, string grid)
         {
-            DBWrapper db = new DBWrapper(Program.server_ip, Program.database, Program.username, Program.password);
-            db.Connect();
-            DataTable table = call(db);
-            db.Disconnect();
-            return table;
+            // After a dialog closes, the main window is active again only a moment later.
+            for (int i = 0; i < 50 && Form.ActiveForm == null; i++) { Application.DoEvents(); Thread.Sleep(100); }
+            Click(main, handler);
+            return (DataTable)Get<grid_control>(main, grid).gridControl1.DataSource;
         }
 
         static string[] Boxes(event_form f)
@@ -44,15 +45,16 @@ namespace PublicRelations.Tests
                 saved = Boxes(f);
                 Click(f, "buttonX2_Click");
             });
-            DataRow row = Db(db => db.events_list()).Rows.Cast<DataRow>().Single();
-            Assert.Equal("7 Βήτα Βασίλης 2024/03/15 Τηλεφώνημα", string.Join(" ", row["Pecode"], row["Pename"], row["CDate"], row["Gename"]));
-            Dialog<event_form>(() => new event_form("update", (int)row["Spcode"], 0, "").ShowDialog(), f =>
+            DataRow row = List(main, "buttonItem9_Click", "gegonota").Rows.Cast<DataRow>().Single();
+            Assert.Equal("Βήτα Βασίλης 2024/03/15 Τηλεφώνημα", string.Join(" ", row["Pename"], row["CDate"], row["Gename"]));
+            Dialog<event_form>(() => Click(Get<event_grid>(main, "gegonota"), "gridView1_DoubleClick"), f =>
             {
                 Assert.Equal(saved, Boxes(f));
                 f.Close();
             });
             // The contact card opens the form with its person already chosen.
-            Assert.Equal("Αλφα Άννα", Get<ComboBoxEx>(new event_form("insert", 0, 3, "Αλφα Άννα"), "person_combo").Text);
+            using (event_form f = new event_form("insert", 0, 3, "Αλφα Άννα"))
+                Assert.Equal("Αλφα Άννα", Get<ComboBoxEx>(f, "person_combo").Text);
             main.Close();
         }
 
@@ -67,11 +69,14 @@ namespace PublicRelations.Tests
                 Get<ComboBoxEx>(f, "author_combo").Text = "Όμηρος";
                 Click(f, "buttonX2_Click");
             });
-            DataRow row = Db(db => db.books_list()).Rows.Cast<DataRow>().Single();
+            DataRow row = List(main, "buttonItem5_Click", "biblia").Rows.Cast<DataRow>().Single();
             Assert.Equal("Οδύσσεια Όμηρος", row["Title"] + " " + row["Author"]);
-            Assert.Equal("Όμηρος", Db(db => db.author_list()).Rows[0]["Author"]);
-            Assert.Equal("Οδύσσεια", Db(db => db.book_list("Όμηρος")).Rows[0]["Title"]);
-            Dialog<book_form>(() => new book_form("update", (int)row["Spcode"]).ShowDialog(), f =>
+            DBWrapper db = new DBWrapper(Program.server_ip, Program.database, Program.username, Program.password);
+            db.Connect();
+            Assert.Equal("Όμηρος", db.author_list().Rows[0]["Author"]);
+            Assert.Equal("Οδύσσεια", db.book_list("Όμηρος").Rows[0]["Title"]);
+            db.Disconnect();
+            Dialog<book_form>(() => Click(Get<books_grid>(main, "biblia"), "gridView1_DoubleClick"), f =>
             {
                 Assert.Equal("Όμηρος", Get<ComboBoxEx>(f, "author_combo").Text);
                 Get<TextBoxX>(f, "title_box").Text = "Ιλιάδα";
