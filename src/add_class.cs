@@ -10,8 +10,8 @@ namespace PublicRelations
     public class add_class : Office2007Form
     {
         private IContainer components = null;
-        private GroupPanel groupPanel1;
-        private LabelX labelX1;
+        protected GroupPanel groupPanel1;
+        protected LabelX labelX1;
         private TextBoxX name_box;
         private ButtonX buttonX2;
         private ButtonX buttonX1;
@@ -21,11 +21,19 @@ namespace PublicRelations
             this.InitializeComponent();
         }
 
+        /// <summary>
+        /// Stores the typed name as a lesson category; add_title stores it as a title.
+        /// </summary>
+        internal virtual void store(DBWrapper dbWrapper, string name)
+        {
+            dbWrapper.lesson_operations("add", name, 0, 0);
+        }
+
         private void buttonX2_Click(object sender, EventArgs e)
         {
             DBWrapper dbWrapper = new DBWrapper(Program.server_ip, Program.database, Program.username, Program.password);
             dbWrapper.Connect();
-            dbWrapper.lesson_operations("add", this.name_box.Text, 0, 0);
+            this.store(dbWrapper, this.name_box.Text);
             dbWrapper.Disconnect();
             this.Close();
         }

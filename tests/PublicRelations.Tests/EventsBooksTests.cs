@@ -12,14 +12,6 @@ namespace PublicRelations.Tests
 {
     public class EventsBooksTests
     {
-        static DataTable List(Form1 main, string handler, string grid)
-        {
-            // After a dialog closes, the main window is active again only a moment later.
-            for (int i = 0; i < 50 && Form.ActiveForm == null; i++) { Application.DoEvents(); Thread.Sleep(100); }
-            Click(main, handler);
-            return (DataTable)Get<grid_control>(main, grid).gridControl1.DataSource;
-        }
-
         static string[] Boxes(event_form f)
         {
             return new[] { Get<ComboBoxEx>(f, "person_combo").Text, Get<ComboBoxEx>(f, "type_combo").Text,
@@ -45,7 +37,7 @@ namespace PublicRelations.Tests
                 saved = Boxes(f);
                 Click(f, "buttonX2_Click");
             });
-            DataRow row = List(main, "buttonItem9_Click", "gegonota").Rows.Cast<DataRow>().Single();
+            DataRow row = ((DataTable)List(main, "buttonItem9_Click", "gegonota").gridControl1.DataSource).Rows.Cast<DataRow>().Single();
             Assert.Equal("Βήτα Βασίλης 2024/03/15 Τηλεφώνημα", string.Join(" ", row["Pename"], row["CDate"], row["Gename"]));
             Dialog<event_form>(() => Click(Get<event_grid>(main, "gegonota"), "gridView1_DoubleClick"), f =>
             {
@@ -69,7 +61,7 @@ namespace PublicRelations.Tests
                 Get<ComboBoxEx>(f, "author_combo").Text = "Όμηρος";
                 Click(f, "buttonX2_Click");
             });
-            DataRow row = List(main, "buttonItem5_Click", "biblia").Rows.Cast<DataRow>().Single();
+            DataRow row = ((DataTable)List(main, "buttonItem5_Click", "biblia").gridControl1.DataSource).Rows.Cast<DataRow>().Single();
             Assert.Equal("Οδύσσεια Όμηρος", row["Title"] + " " + row["Author"]);
             DBWrapper db = new DBWrapper(Program.server_ip, Program.database, Program.username, Program.password);
             db.Connect();

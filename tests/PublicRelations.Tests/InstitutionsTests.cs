@@ -14,18 +14,6 @@ namespace PublicRelations.Tests
             return combo.Items.Cast<object>().Select(i => combo.GetItemText(i)).ToArray();
         }
 
-        static DataTable List(Form1 main, string handler, string grid)
-        {
-            main.Activate();
-            for (int i = 0; i < 50 && System.Windows.Forms.Form.ActiveForm != main; i++)
-            {
-                System.Windows.Forms.Application.DoEvents();
-                System.Threading.Thread.Sleep(100);
-            }
-            Click(main, handler);
-            return (DataTable)Get<grid_control>(main, grid).gridControl1.DataSource;
-        }
-
         [Fact]
         public void Type_typed_is_added_and_a_chosen_type_is_renamed()
         {
@@ -63,7 +51,7 @@ namespace PublicRelations.Tests
                 Get<TextBoxX>(f, "title_box").Text = "Δήμος Πατρέων";
                 Click(f, "buttonX2_Click");
             });
-            DataRow row = List(main, "buttonItem7_Click", "foreis").Rows.Cast<DataRow>().Single();
+            DataRow row = ((DataTable)List(main, "buttonItem7_Click", "foreis").gridControl1.DataSource).Rows.Cast<DataRow>().Single();
             Assert.Equal(new object[] { "Δήμος", "Δήμος Πατρέων" }, new[] { row["Ftype"], row["Name"] });
             Dialog<section_form>(() => Click(main, "buttonItem14_Click"), f =>
             {
@@ -92,7 +80,7 @@ namespace PublicRelations.Tests
                 Get<TextBoxX>(f, "section_title").Text = "Τμήμα Πολιτισμού";
                 Click(f, "buttonX2_Click");
             });
-            DataRow row = List(main, "buttonItem3_Click", "tmimata").Rows.Cast<DataRow>().Single();
+            DataRow row = ((DataTable)List(main, "buttonItem3_Click", "tmimata").gridControl1.DataSource).Rows.Cast<DataRow>().Single();
             Assert.Equal(new object[] { "Δήμος Πατρέων", "Τμήμα Πολιτισμού" }, new[] { row["Name"], row["Tmima"] });
             main.Close();
         }

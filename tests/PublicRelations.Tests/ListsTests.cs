@@ -19,18 +19,6 @@ namespace PublicRelations.Tests
             TestSupport.Execute("INSERT INTO books (Spcode, Title, Author) VALUES (1, 'Φυσική', 'Α'), (2, 'Χημεία', 'Β')");
         }
 
-        static grid_control List(Form1 main, string handler, string field)
-        {
-            // After a dialog closes, the main window is active again only once the events are handled.
-            for (int i = 0; i < 50 && Form.ActiveForm != main; i++)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(100);
-            }
-            TestSupport.Click(main, handler);
-            return TestSupport.Get<grid_control>(main, field);
-        }
-
         [Theory]
         [InlineData("buttonItem3_Click", "tmimata", "Ανακτήθηκαν 2 τμήματα")]
         [InlineData("buttonItem7_Click", "foreis", "Ανακτήθηκαν 2 φορείς")]
@@ -42,7 +30,7 @@ namespace PublicRelations.Tests
         {
             Seed();
             Form1 main = TestSupport.MainWindow();
-            grid_control list = List(main, handler, field);
+            grid_control list = TestSupport.List(main, handler, field);
             Assert.Equal(2, list.gridView1.RowCount);
             Assert.Equal(status, main.labelItem1.Text);
             main.Close();
@@ -53,7 +41,7 @@ namespace PublicRelations.Tests
         {
             Seed();
             Form1 main = TestSupport.MainWindow();
-            grid_control list = List(main, "buttonItem3_Click", "tmimata");
+            grid_control list = TestSupport.List(main, "buttonItem3_Click", "tmimata");
             int row = Enumerable.Range(0, 2).First(i => list.gridView1.GetRowCellValue(i, "Tmima").ToString() == "Χημείας");
             list.gridView1.FocusedRowHandle = row;
             TestSupport.Dialog<section_form>(() => TestSupport.Click(list, "gridView1_DoubleClick"), f =>
@@ -62,7 +50,7 @@ namespace PublicRelations.Tests
                 TestSupport.Get<TextBoxX>(f, "section_title").Text = "Βιολογίας";
                 TestSupport.Click(f, "buttonX2_Click");
             });
-            list = List(main, "buttonItem3_Click", "tmimata");
+            list = TestSupport.List(main, "buttonItem3_Click", "tmimata");
             Assert.Equal(new[] { "Βιολογίας", "Φυσικής" }, Enumerable.Range(0, 2).Select(i => list.gridView1.GetRowCellValue(i, "Tmima").ToString()).OrderBy(s => s));
             main.Close();
         }
@@ -79,7 +67,7 @@ namespace PublicRelations.Tests
         {
             Seed();
             Form1 main = TestSupport.MainWindow();
-            grid_control list = List(main, "buttonItem11_Click", "epafes");
+            grid_control list = TestSupport.List(main, "buttonItem11_Click", "epafes");
             Delete(list, DialogResult.No);
             Assert.Equal(2, list.gridView1.RowCount);
             Assert.Equal(2, TestSupport.Query("SELECT * FROM people").Rows.Count);
