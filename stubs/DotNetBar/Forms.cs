@@ -1,4 +1,4 @@
-// Stand-in for DevComponents DotNetBar: the Office 2007 form base classes, here plain Windows Forms forms.
+// Stand-in for DevComponents DotNetBar: the Office 2007 form base classes, on Windows Forms forms.
 using System.Windows.Forms;
 
 namespace DevComponents.DotNetBar

@@ -84,7 +84,7 @@ namespace DevComponents.DotNetBar
             if (list.Count > 0)
             {
                 AcceptButton = list[0];
-                Button cancel = list.Find(b => b.DialogResult == DialogResult.Cancel || b.DialogResult == DialogResult.No);
+                Button cancel = list.Find(b => b.DialogResult == DialogResult.No);
                 CancelButton = cancel ?? (list.Count == 1 ? list[0] : null);
                 ActiveControl = list[0];
             }
@@ -92,15 +92,8 @@ namespace DevComponents.DotNetBar
 
         private static DialogResult[] ResultsFor(MessageBoxButtons buttons)
         {
-            switch (buttons)
-            {
-                case MessageBoxButtons.OKCancel: return new[] { DialogResult.OK, DialogResult.Cancel };
-                case MessageBoxButtons.YesNo: return new[] { DialogResult.Yes, DialogResult.No };
-                case MessageBoxButtons.YesNoCancel: return new[] { DialogResult.Yes, DialogResult.No, DialogResult.Cancel };
-                case MessageBoxButtons.RetryCancel: return new[] { DialogResult.Retry, DialogResult.Cancel };
-                case MessageBoxButtons.AbortRetryIgnore: return new[] { DialogResult.Abort, DialogResult.Retry, DialogResult.Ignore };
-                default: return new[] { DialogResult.OK };
-            }
+            // The program asks with OK or with Yes/No only.
+            return buttons == MessageBoxButtons.YesNo ? new[] { DialogResult.Yes, DialogResult.No } : new[] { DialogResult.OK };
         }
 
         private static Icon IconFor(MessageBoxIcon icon)
@@ -109,8 +102,6 @@ namespace DevComponents.DotNetBar
             {
                 case MessageBoxIcon.Error: return SystemIcons.Error;
                 case MessageBoxIcon.Question: return SystemIcons.Question;
-                case MessageBoxIcon.Warning: return SystemIcons.Warning;
-                case MessageBoxIcon.Information: return SystemIcons.Information;
                 default: return null;
             }
         }
