@@ -101,7 +101,6 @@ namespace DevExpress.XtraGrid.Views.Grid
 {
     public class GridOptionsPrint { public bool UsePrintStyles { get; set; } }
     public class GridOptionsBehavior { public bool Editable { get; set; } = true; }
-    public class GridOptionsView { public bool ShowGroupPanel { get; set; } = true; }
 
     public class GridView : ColumnView
     {
@@ -109,12 +108,10 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             OptionsPrint = new GridOptionsPrint();
             OptionsBehavior = new GridOptionsBehavior();
-            OptionsView = new GridOptionsView();
         }
 
         public GridOptionsPrint OptionsPrint { get; private set; }
         public GridOptionsBehavior OptionsBehavior { get; private set; }
-        public GridOptionsView OptionsView { get; private set; }
 
         public event EventHandler DoubleClick;
         public event KeyEventHandler KeyDown;

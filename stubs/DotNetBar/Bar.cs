@@ -30,12 +30,6 @@ namespace DevComponents.DotNetBar
         public eDotNetBarStyle Style { get; set; }
 
         /// <summary>The Label shown for the given item, or null.</summary>
-        public Label GetLabel(LabelItem item)
-        {
-            Label l;
-            return labels.TryGetValue(item, out l) ? l : null;
-        }
-
         public void BeginInit() { }
         public void EndInit() { PerformLayout(); }
 

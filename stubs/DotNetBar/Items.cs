@@ -129,12 +129,6 @@ namespace DevComponents.DotNetBar
 
         public eButtonStyle ButtonStyle { get; set; }
         public int SubItemsExpandWidth { get; set; }
-
-        /// <summary>Same as RaiseClick: raises the Click event.</summary>
-        public void PerformClick()
-        {
-            RaiseClick();
-        }
     }
 
     public class Office2007StartButton : ButtonItem

@@ -99,7 +99,7 @@ namespace PublicRelations.Tests
             ComboBoxEx combo = Get<ComboBoxEx>(form, "institution_combo");
             combo.SelectedValue = 8;
             Dialog<MessageBoxExForm>(() => Click(form, "buttonX2_Click"), box =>
-                box.Controls.OfType<System.Windows.Forms.Button>().First(b => b.DialogResult == (yes ? System.Windows.Forms.DialogResult.Yes : System.Windows.Forms.DialogResult.No)).PerformClick());
+                Answer(box, yes ? System.Windows.Forms.DialogResult.Yes : System.Windows.Forms.DialogResult.No));
             Assert.Equal("8", Query("SELECT Focode FROM section").Rows[0][0].ToString());
             Assert.Equal(orders, string.Join(" ", Query("SELECT Spforeas, Ssforeas FROM happen").Rows[0].ItemArray));
         }

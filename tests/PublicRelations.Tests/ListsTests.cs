@@ -59,7 +59,7 @@ namespace PublicRelations.Tests
         {
             list.gridView1.FocusedRowHandle = 0;
             TestSupport.Dialog<MessageBoxExForm>(() => TestSupport.Call(list, "gridView1_KeyDown", null, new KeyEventArgs(Keys.Delete)),
-                f => f.Controls.OfType<Button>().First(b => b.DialogResult == answer).PerformClick());
+                f => TestSupport.Answer(f, answer));
         }
 
         [Fact]
