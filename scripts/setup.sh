@@ -27,7 +27,8 @@ mysql -uroot -e "SET GLOBAL sql_mode='';
 mysql -uroot publicrelations < db/schema.sql
 
 export DISPLAY=:99
-if [ ! -e /tmp/.X11-unix/X99 ]; then
+if ! pgrep -f "Xvfb :99" >/dev/null; then
+  rm -f /tmp/.X99-lock /tmp/.X11-unix/X99
   (Xvfb :99 -screen 0 1600x1200x24 >/dev/null 2>&1 &)
   sleep 2
 fi
