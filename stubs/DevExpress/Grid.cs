@@ -175,19 +175,13 @@ namespace DevExpress.XtraGrid.Views.Grid
         public object GetRowCellValue(int rowHandle, string fieldName)
         {
             DataRow row = GetDataRow(rowHandle);
-            if (row != null) return row[fieldName];
-            DataGridView grid = Grid;
-            if (grid == null || rowHandle < 0 || rowHandle >= grid.Rows.Count) return null;
-            return grid.Rows[rowHandle].Cells[fieldName].Value;
+            return row == null ? null : row[fieldName];
         }
 
         public void DeleteRow(int rowHandle)
         {
-            DataGridView grid = Grid;
-            if (grid == null || rowHandle < 0 || rowHandle >= grid.Rows.Count) return;
-            DataRowView rowView = grid.Rows[rowHandle].DataBoundItem as DataRowView;
-            if (rowView != null) rowView.Delete();
-            else grid.Rows.RemoveAt(rowHandle);
+            DataRow row = GetDataRow(rowHandle);
+            if (row != null) row.Delete();
         }
     }
 }
