@@ -29,7 +29,6 @@ namespace DevComponents.DotNetBar
         public bool Stretch { get; set; }
         public eDotNetBarStyle Style { get; set; }
 
-        /// <summary>The Label shown for the given item, or null.</summary>
         public void BeginInit() { }
         public void EndInit() { PerformLayout(); }
 

@@ -56,7 +56,6 @@ namespace DevComponents.DotNetBar
                 value = value ?? string.Empty;
                 if (value == text) return;
                 text = value;
-                OnTextChanged(EventArgs.Empty);
                 OnAppearanceChanged();
             }
         }
@@ -73,7 +72,6 @@ namespace DevComponents.DotNetBar
         }
 
         public event EventHandler Click;
-        public event EventHandler TextChanged;
 
         /// <summary>Raised when Text, Image or Visible change (hosting controls refresh their display).</summary>
         public event EventHandler AppearanceChanged;
@@ -90,12 +88,6 @@ namespace DevComponents.DotNetBar
         protected virtual void OnClick(EventArgs e)
         {
             EventHandler h = Click;
-            if (h != null) h(this, e);
-        }
-
-        protected virtual void OnTextChanged(EventArgs e)
-        {
-            EventHandler h = TextChanged;
             if (h != null) h(this, e);
         }
 
