@@ -703,7 +703,7 @@ namespace PublicRelations
         private void orders_view_DoubleClick(object sender, System.EventArgs e)
         {
             order ord = new order("update", Convert.ToInt32(orders_view.GetRowCellValue(orders_view.FocusedRowHandle, "Spcode")), row, "", 0);
-            ord.ShowDialog();
+            if (!ord.IsDisposed) ord.ShowDialog();
             load_lists();
         }
 

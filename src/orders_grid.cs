@@ -14,7 +14,7 @@ namespace PublicRelations
         private void gridView1_DoubleClick(object sender, System.EventArgs e)
         {
             order ord = new order("update", row_id("Spcode"), row_id("Sppeople"), "", 0);
-            ord.ShowDialog();
+            if (!ord.IsDisposed) ord.ShowDialog();
         }
 
         private void gridView1_KeyDown(object sender, KeyEventArgs e)

@@ -82,14 +82,20 @@ namespace PublicRelations.Tests
             AssertStored(40);
         }
 
-        [Fact]
-        public void Update_from_the_list_reopens_the_order_and_keeps_every_field()
+        // The main window's orders list, showing order 61.
+        static orders_grid OrdersList(out Form1 main)
         {
             Seed();
             Order(61, "2024", "ΦΕΚ-7", "ΔΑ-15", "Πανεπιστήμιο Αθηνών", "Τμήμα Φυσικής", "Αντωνίου", "Φυσική Ι", "3");
-            Form1 main = MainWindow();
+            main = MainWindow();
             Click(main, "buttonItem12_Click");
-            orders_grid list = Get<orders_grid>(main, "paraggelies");
+            return Get<orders_grid>(main, "paraggelies");
+        }
+
+        [Fact]
+        public void Update_from_the_list_reopens_the_order_and_keeps_every_field()
+        {
+            orders_grid list = OrdersList(out Form1 main);
             Assert.Equal(61, ((DataTable)list.gridControl1.DataSource).Rows[0]["Spcode"]);
             list.gridView1.FocusedRowHandle = 0;
             Dialog<order>(() => Click(list, "gridView1_DoubleClick"), f =>
@@ -103,6 +109,24 @@ namespace PublicRelations.Tests
                 Click(f, "buttonX3_Click");
             });
             AssertStored(55);
+            main.Close();
+        }
+
+        [Fact]
+        public void Opening_from_the_list_an_order_that_is_gone_shows_the_message_and_keeps_the_list()
+        {
+            orders_grid list = OrdersList(out Form1 main);
+            Execute("DELETE FROM happen");
+            list.gridView1.FocusedRowHandle = 0;
+            string shown = null;
+            Dialog<MessageBoxExForm>(() => Click(list, "gridView1_DoubleClick"), box =>
+            {
+                shown = box.Controls["messageLabel"].Text;
+                Answer(box, DialogResult.OK);
+            });
+            Assert.Equal("Η παραγγελία που επιλέξατε δεν βρέθηκε. Πιθανών να έχει διαγραφτεί", shown);
+            Assert.Empty(Application.OpenForms.OfType<order>());
+            Assert.False(list.IsDisposed);
             main.Close();
         }
 
