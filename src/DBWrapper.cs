@@ -313,12 +313,12 @@ namespace PublicRelations
             switch (mode)
             {
                 case "insert":
-                    sql = "INSERT INTO special (`Spcode`, `Name`)" +
-                        "Values( NULL, @name);";
+                    sql = "INSERT INTO title (`Spcode`, `Spspcode`, `Name`)" +
+                        "Values( NULL, 17, @name);";
                     break;
                
                 case "update":
-                    sql = "UPDATE foreas SET " +
+                    sql = "UPDATE title SET " +
                         "`Name`=@name WHERE " +
                         "Spcode=" + row;
                     break;

@@ -58,45 +58,54 @@ namespace PublicRelations
             DataTable dataTable2 = new DataTable();
             DBWrapper dbWrapper = new DBWrapper(Program.server_ip, Program.database, Program.username, Program.password);
             dbWrapper.Connect();
-
-            // The combo's display and value columns below must exist in this table, or binding
-            // fails.
-            dataTable1 = dbWrapper.institution_types();
-            this.type_combo.DataSource = (object)dataTable1;
-            this.type_combo.DisplayMember = "Type";
-            this.type_combo.ValueMember = "Spcode";
-            // Clears the automatic first-item selection that binding a DataSource makes, so a new
-            // record starts with no type chosen.
-            this.type_combo.SelectedIndex = -1;
-
-            if (this.mode == "update")
+            try
             {
-                dataTable2 = dbWrapper.get_institution(this.row);
-                // Assumes get_institution returned at least one row; an unknown row id throws
-                // here. Only the first row is used.
-                this.type_combo.SelectedValue = (object)dataTable2.Rows[0]["Focode"];
-                this.title_box.Text = dataTable2.Rows[0]["Name"].ToString();
-                this.address_box.Text = dataTable2.Rows[0]["Address"].ToString();
-                this.number_box.Text = dataTable2.Rows[0]["Number"].ToString();
-                this.city_box.Text = dataTable2.Rows[0]["City"].ToString();
-                this.zip_box.Text = dataTable2.Rows[0]["Zip"].ToString();
-                this.phone_box.Text = dataTable2.Rows[0]["Phone"].ToString();
-                this.phone2_box.Text = dataTable2.Rows[0]["Phone1"].ToString();
-                this.area_box.Text = dataTable2.Rows[0]["Area"].ToString();
-                this.website_box.Text = dataTable2.Rows[0]["Site"].ToString();
-                this.fax_box.Text = dataTable2.Rows[0]["Fax"].ToString();
-                this.mail_box.Text = dataTable2.Rows[0]["Email"].ToString();
-                this.notes_box.Text = dataTable2.Rows[0]["Memo"].ToString();
+                // The combo's display and value columns below must exist in this table, or binding
+                // fails.
+                dataTable1 = dbWrapper.institution_types();
+                this.type_combo.DataSource = (object)dataTable1;
+                this.type_combo.DisplayMember = "Type";
+                this.type_combo.ValueMember = "Spcode";
+                // Clears the automatic first-item selection that binding a DataSource makes, so a new
+                // record starts with no type chosen.
+                this.type_combo.SelectedIndex = -1;
+
+                if (this.mode == "update")
+                {
+                    dataTable2 = dbWrapper.get_institution(this.row);
+                    // Assumes get_institution returned at least one row; an unknown row id throws
+                    // here. Only the first row is used.
+                    this.type_combo.SelectedValue = (object)dataTable2.Rows[0]["Focode"];
+                    this.title_box.Text = dataTable2.Rows[0]["Name"].ToString();
+                    this.address_box.Text = dataTable2.Rows[0]["Address"].ToString();
+                    this.number_box.Text = dataTable2.Rows[0]["Number"].ToString();
+                    this.city_box.Text = dataTable2.Rows[0]["City"].ToString();
+                    this.zip_box.Text = dataTable2.Rows[0]["Zip"].ToString();
+                    this.phone_box.Text = dataTable2.Rows[0]["Phone"].ToString();
+                    this.phone2_box.Text = dataTable2.Rows[0]["Phone1"].ToString();
+                    this.area_box.Text = dataTable2.Rows[0]["Area"].ToString();
+                    this.website_box.Text = dataTable2.Rows[0]["Site"].ToString();
+                    this.fax_box.Text = dataTable2.Rows[0]["Fax"].ToString();
+                    this.mail_box.Text = dataTable2.Rows[0]["Email"].ToString();
+                    this.notes_box.Text = dataTable2.Rows[0]["Memo"].ToString();
+                }
             }
-            // Not reached if a load step throws, so the connection then stays open.
-            dbWrapper.Disconnect();
+            finally
+            {
+                dbWrapper.Disconnect();
+            }
         }
 
         private void buttonX2_Click(object sender, EventArgs e)
         {
             ArrayList arr = new ArrayList();
-            // Throws when no type is selected, since the constructor clears the selection and
-            // SelectedValue is then null. The value must also parse as an int.
+            // The constructor clears the selection, so a new record asks for a type before it is
+            // saved. The value must also parse as an int.
+            if (this.type_combo.SelectedValue == null)
+            {
+                MessageBoxEx.Show("Παρακαλώ επιλέξτε είδος φορέα.");
+                return;
+            }
             arr.Add((object)int.Parse(this.type_combo.SelectedValue.ToString()));
             // The order of this list is positional; it must match what foreas_operations reads, so
             // adding or moving a field means changing both sides.
@@ -118,8 +127,14 @@ namespace PublicRelations
             dbWrapper.Connect();
             // mode and row are passed through unchanged, so the wrapper decides between insert and
             // update. The form closes after the save whether or not a row changed.
-            dbWrapper.foreas_operations(this.mode, this.row, arr);
-            dbWrapper.Disconnect();
+            try
+            {
+                dbWrapper.foreas_operations(this.mode, this.row, arr);
+            }
+            finally
+            {
+                dbWrapper.Disconnect();
+            }
             this.Close();
         }
 

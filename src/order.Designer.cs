@@ -158,6 +158,7 @@ namespace PublicRelations
                 else
                 {
                     //ΕΜΦΑΝΙΖΕΙ ΜΗΝΥΜΑ ΟΤΙ ΔΕΝ ΒΡΕΘΗΚΕ ΚΑΜΙΑ ΠΑΡΑΓΓΕΛΙΑ ΚΑΙ ΚΑΤΑΣΤΡΕΦΕΙ ΤΗ ΦΟΡΜΑ
+                    myNew.Disconnect();
                     DevComponents.DotNetBar.MessageBoxEx.Show("Η παραγγελία που επιλέξατε δεν βρέθηκε. Πιθανών να έχει διαγραφτεί");                    
                     this.Dispose(); 
                 }
@@ -174,8 +175,10 @@ namespace PublicRelations
                 thread3.Start();
                 thread4.Start();
 
-                System.Threading.Thread.Sleep(20000);
-                System.Threading.Thread.Sleep(20000);
+                thread1.Join();
+                thread2.Join();
+                thread3.Join();
+                thread4.Join();
 
                 //ΠΕΡΝΕΙ ΤΑ ΕΚΠΑΙΔΕΥΤΙΚΑ ΙΔΡΥΜΑΤΑ ΓΙΑ ΧΡΗΣΗ
                 this.author_combo.DataSource = this.author_list;
@@ -183,13 +186,11 @@ namespace PublicRelations
                 this.author_combo.ValueMember = "Spcode";
                 this.author_combo.SelectedIndex = -1;
 
-                System.Threading.Thread.Sleep(1000);
                 this.inst_box.DataSource = this.foreis_list;
                 this.inst_box.DisplayMember = "Name";
                 this.inst_box.ValueMember = "Spcode";
                 this.inst_box.SelectedIndex = -1;
 
-                System.Threading.Thread.Sleep(1000);
                 this.last_name_combo.DataSource = this.contact_list;
                 this.last_name_combo.DisplayMember = "Name";
                 this.last_name_combo.ValueMember = "Spcode";

@@ -549,9 +549,8 @@ namespace PublicRelations
 				print_button.Visible=true;
 				export_button.Visible=true;
 
-				// Resizes whichever form is active rather than this one; the result panel is
-				// designed with zero height and relies on this growth to be seen.
-				Form.ActiveForm.Height=900;
+				// The result panel is designed with zero height and relies on this growth to be seen.
+				this.Height=900;
 				panel1.Visible=true;
 			}
 			else // Δεν βρέθηκαν καταχωρήσεις με τα στοιχεία που δόθηκαν
@@ -560,7 +559,7 @@ namespace PublicRelations
 				print_button.Visible=false;
 				export_button.Visible=false;
 				panel1.Visible=false;
-				Form.ActiveForm.Height=250;
+				this.Height=250;
 			}
 			// The connection stays open until after the grid is bound, and it is not closed if the
 			// search throws.
@@ -603,8 +602,8 @@ namespace PublicRelations
 			} 
 
 			// Prints from a fresh printing system each time, so page settings do not carry over
-			// between previews.
-			DevExpress.XtraPrinting.PrintingSystem ps=new DevExpress.XtraPrinting.PrintingSystem(); 
+			// between previews; the form's components dispose of it with the form.
+			DevExpress.XtraPrinting.PrintingSystem ps=new DevExpress.XtraPrinting.PrintingSystem(this.components); 
 			DevExpress.XtraPrinting.PrintableComponentLink link = new DevExpress.XtraPrinting.PrintableComponentLink(ps); 
 			orders_grid.gridView1.OptionsPrint.UsePrintStyles=true; 
 			link.Component = this.orders_grid.gridControl1; 
@@ -620,10 +619,8 @@ namespace PublicRelations
 			link.PrintingSystem.PageSettings.Assign(new Margins(2,2,2,2),new Margins(0,0,0,0),System.Drawing.Printing.PaperKind.A4,new Size(850,1100),true);
 
 			link.PrintingSystem.ShowMarginsWarning=false;
-			link.ShowPreview(); 
-			// This is set after the preview opens, so it applies only to a later rebuild of the
-			// document.
 			link.PrintingSystem.Document.AutoFitToPagesWidth=1;
+			link.ShowPreview(); 
 		}
 
 		public void printableComponentLink1_CreateReportHeaderArea(object sender, CreateAreaEventArgs e)
@@ -646,11 +643,9 @@ namespace PublicRelations
 			string filename=System.Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory).ToString();
 			filename=filename+"\\pr_"+ms+".xls";
 	
-			DevExpress.XtraPrinting.PrintingSystem ps=new DevExpress.XtraPrinting.PrintingSystem(); 
+			DevExpress.XtraPrinting.PrintingSystem ps=new DevExpress.XtraPrinting.PrintingSystem(this.components); 
 			DevExpress.XtraPrinting.PrintableComponentLink link = new DevExpress.XtraPrinting.PrintableComponentLink(ps); 
-			// These export options come from the form's designer printing system, not the new one
-			// the link uses, so the gridline setting acts only if the two share options.
-			DevExpress.XtraPrinting.ExportOptions eo=this.printingSystem1.ExportOptions;
+			DevExpress.XtraPrinting.ExportOptions eo=ps.ExportOptions;
 			link.Component = this.orders_grid.gridControl1; 
 			link.PrintingSystem.PageSettings.Assign(new Margins(2,2,2,2),new Margins(0,0,0,0),System.Drawing.Printing.PaperKind.A4,new Size(850,1100),true);
 			link.PaperKind=System.Drawing.Printing.PaperKind.A4;

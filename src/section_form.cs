@@ -395,8 +395,13 @@ namespace PublicRelations
         private void buttonX2_Click(object sender, System.EventArgs e)
         {
             ArrayList updateArrayList = new ArrayList();
-            // Throws if no institution is selected, because SelectedValue is then null. The order
-            // of the items below must match what section_operations expects.
+            // A section is saved only with an institution chosen. The order of the items below
+            // must match what section_operations expects.
+            if (institution_combo.SelectedValue == null)
+            {
+                MessageBoxEx.Show("Παρακαλώ επιλέξτε ίδρυμα.");
+                return;
+            }
             updateArrayList.Add(int.Parse(institution_combo.SelectedValue.ToString()));
             updateArrayList.Add(section_title.Text);
             updateArrayList.Add(address_box.Text);

@@ -14,6 +14,18 @@ namespace PublicRelations.Tests
             return combo.Items.Cast<object>().Select(i => combo.GetItemText(i)).ToArray();
         }
 
+        // Saving the form with nothing chosen in the combo shows the message, stores nothing and keeps the form open.
+        static void SaveAsksFor(System.Windows.Forms.Form f, string message, string table)
+        {
+            Dialog<MessageBoxExForm>(() => Click(f, "buttonX2_Click"), box =>
+            {
+                Assert.Equal(message, box.Controls["messageLabel"].Text);
+                Answer(box, System.Windows.Forms.DialogResult.OK);
+            });
+            Assert.Empty(Query("SELECT * FROM " + table).Rows);
+            Assert.True(f.Visible);
+        }
+
         [Fact]
         public void Type_typed_is_added_and_a_chosen_type_is_renamed()
         {
@@ -47,8 +59,9 @@ namespace PublicRelations.Tests
             Form1 main = MainWindow();
             Dialog<institution_form>(() => Click(main, "buttonItem13_Click"), f =>
             {
-                Get<ComboBoxEx>(f, "type_combo").SelectedIndex = 0;
                 Get<TextBoxX>(f, "title_box").Text = "Δήμος Πατρέων";
+                SaveAsksFor(f, "Παρακαλώ επιλέξτε είδος φορέα.", "fdetails");
+                Get<ComboBoxEx>(f, "type_combo").SelectedIndex = 0;
                 Click(f, "buttonX2_Click");
             });
             DataRow row = ((DataTable)List(main, "buttonItem7_Click", "foreis").gridControl1.DataSource).Rows.Cast<DataRow>().Single();
@@ -76,8 +89,9 @@ namespace PublicRelations.Tests
             Form1 main = MainWindow();
             Dialog<section_form>(() => Click(main, "buttonItem14_Click"), f =>
             {
-                Get<ComboBoxEx>(f, "institution_combo").SelectedIndex = 0;
                 Get<TextBoxX>(f, "section_title").Text = "Τμήμα Πολιτισμού";
+                SaveAsksFor(f, "Παρακαλώ επιλέξτε ίδρυμα.", "section");
+                Get<ComboBoxEx>(f, "institution_combo").SelectedIndex = 0;
                 Click(f, "buttonX2_Click");
             });
             DataRow row = ((DataTable)List(main, "buttonItem3_Click", "tmimata").gridControl1.DataSource).Rows.Cast<DataRow>().Single();
@@ -119,16 +133,21 @@ namespace PublicRelations.Tests
         }
 
         [Fact]
-        public void Title_is_stored()
+        public void Title_is_stored_among_the_titles()
         {
             ResetDatabase();
+            Execute("DELETE FROM title WHERE Name = 'Διευθυντής'");
             Form1 main = MainWindow();
             Dialog<add_title>(() => Click(main, "buttonItem17_Click"), f =>
             {
                 Get<TextBoxX>(f, "name_box").Text = "Διευθυντής";
                 Click(f, "buttonX2_Click");
             });
-            Assert.Equal("Διευθυντής", Query("SELECT Name FROM special").Rows.Cast<DataRow>().Single()[0]);
+            DBWrapper db = new DBWrapper(Program.server_ip, Program.database, Program.username, Program.password);
+            db.Connect();
+            Assert.Contains("Διευθυντής", db.title_list().Rows.Cast<DataRow>().Select(r => r["Name"]));
+            db.Disconnect();
+            Assert.Empty(Query("SELECT * FROM special").Rows);
             main.Close();
         }
     }

@@ -59,8 +59,10 @@ namespace PublicRelations.Tests
         {
             Seed();
             Form1 main = MainWindow();
+            System.Diagnostics.Stopwatch opening = System.Diagnostics.Stopwatch.StartNew();
             Dialog<order>(() => Click(main, "buttonItem4_Click"), f =>
             {
+                Assert.True(opening.Elapsed.TotalSeconds < 20, "the form took " + opening.Elapsed + " to open");
                 Get<ComboBoxEx>(f, "last_name_combo").SelectedIndex = 0;
                 Fill(f);
                 Click(f, "buttonX3_Click");
@@ -154,6 +156,15 @@ namespace PublicRelations.Tests
         {
             Search(s =>
             {
+                using (Form other = new Form())
+                {
+                    other.Show();
+                    Activate(other);
+                    Get<TextBoxX>(s, "year_box").Text = "2024";
+                    Assert.Equal(new[] { 61 }, Found(s));
+                    Assert.Equal(new[] { 900, 300 }, new[] { s.Height, other.Height });
+                    Get<TextBoxX>(s, "year_box").Text = "";
+                }
                 foreach (var c in new[] { new[] { "year_box", "2024" }, new[] { "fek_box", "ΦΕΚ-7" }, new[] { "da_box", "ΔΑ-15" }, new[] { "author_combo", "Αντωνίου" }, new[] { "book_combo", "Φυσική" }, new[] { "semester_box", "3" } })
                 {
                     Control box = Get<Control>(s, c[0]);
