@@ -11,7 +11,7 @@ namespace PublicRelations
   {
     /// <summary>
     /// Runs on the UI thread and returns only after about four seconds: three while the splash
-    /// shows, then one more after the splash thread is aborted.
+    /// shows, then one more after the splash thread has ended.
     /// </summary>
     public Form1()
     {
@@ -23,8 +23,8 @@ namespace PublicRelations
       Thread th = new Thread(new ThreadStart(DoSplash));
       th.Start();
       Thread.Sleep(3000);
-      // Abort ends the splash thread from here, and the splash dialog's message loop ends with it.
-      th.Abort();
+      // The splash closes itself, which ends its dialog's message loop and so its thread.
+      th.Join();
       Thread.Sleep(1000);
     }
 
@@ -43,6 +43,7 @@ namespace PublicRelations
       kartela km = new kartela("insert", 0);
       km.ShowDialog();
       km.Focus();
+      km.Dispose();
     }
 
     private void buttonItem3_Click(object sender, EventArgs e)
@@ -53,8 +54,9 @@ namespace PublicRelations
       {
         Form.ActiveForm.Height = 900;
       }
-      // Every click adds a new grid. Earlier ones stay in panel1, and BringToFront puts this one
-      // on top.
+      // Every click replaces this list's grid. Other lists' grids stay in panel1, and BringToFront
+      // puts this one on top.
+      if (tmimata != null) tmimata.Dispose();
       tmimata = new section_grid();
       this.panel1.Controls.Add(tmimata);
       tmimata.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -65,11 +67,17 @@ namespace PublicRelations
       // Each load opens its own connection and closes it once the table is bound.
       DBWrapper db = new DBWrapper(Program.server_ip, Program.database, Program.username, Program.password);
       db.Connect();
-      ftable = db.carriers_list();
-      tmimata.gridControl1.DataSource = ftable;
-      // Shows how many rows were fetched; for example, 12 rows gives "Ανακτήθηκαν 12 τμήματα".
-      this.labelItem1.Text = "Ανακτήθηκαν " + ftable.Rows.Count.ToString() + " τμήματα";
-      db.Disconnect();
+      try
+      {
+        ftable = db.carriers_list();
+        tmimata.gridControl1.DataSource = ftable;
+        // Shows how many rows were fetched; for example, 12 rows gives "Ανακτήθηκαν 12 τμήματα".
+        this.labelItem1.Text = "Ανακτήθηκαν " + ftable.Rows.Count.ToString() + " τμήματα";
+      }
+      finally
+      {
+        db.Disconnect();
+      }
     }
 
     private void buttonItem4_Click(object sender, EventArgs e)
@@ -77,6 +85,7 @@ namespace PublicRelations
       order ord = new order("insert",0, 0, "",0);
       ord.ShowDialog();
       ord.Focus();   
+      ord.Dispose();
     }
     private void buttonItem1_Click(object sender, EventArgs e)
     {
@@ -87,6 +96,7 @@ namespace PublicRelations
       xtra_people_search sp = new xtra_people_search();
       sp.ShowDialog();
       sp.Focus();
+      sp.Dispose();
     }
 
     private void buttonItem7_Click(object sender, EventArgs e)
@@ -95,6 +105,7 @@ namespace PublicRelations
       {
         Form.ActiveForm.Height = 900;
       }
+      if (foreis != null) foreis.Dispose();
       foreis = new foreis_grid();
       this.panel1.Controls.Add(foreis);
       foreis.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -104,10 +115,16 @@ namespace PublicRelations
       DataTable ftable = new DataTable();
       DBWrapper db = new DBWrapper(Program.server_ip, Program.database, Program.username, Program.password);
       db.Connect();
-      ftable = db.idrimata_list();
-      foreis.gridControl1.DataSource = ftable;
-      this.labelItem1.Text = "Ανακτήθηκαν " + ftable.Rows.Count.ToString() + " φορείς";
-      db.Disconnect();
+      try
+      {
+        ftable = db.idrimata_list();
+        foreis.gridControl1.DataSource = ftable;
+        this.labelItem1.Text = "Ανακτήθηκαν " + ftable.Rows.Count.ToString() + " φορείς";
+      }
+      finally
+      {
+        db.Disconnect();
+      }
     }
 
     private void buttonItem8_Click(object sender, EventArgs e)
@@ -115,6 +132,7 @@ namespace PublicRelations
       event_form gg = new event_form("insert", 0, 0, "");
       gg.ShowDialog();
       gg.Focus();
+      gg.Dispose();
     }
 
     private void buttonItem9_Click(object sender, EventArgs e)
@@ -123,6 +141,7 @@ namespace PublicRelations
       {
         Form.ActiveForm.Height = 900;
       }
+      if (gegonota != null) gegonota.Dispose();
       gegonota = new event_grid();
       this.panel1.Controls.Add(gegonota);
       gegonota.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -132,10 +151,16 @@ namespace PublicRelations
       DataTable gtable = new DataTable();
       DBWrapper db = new DBWrapper(Program.server_ip, Program.database, Program.username, Program.password);
       db.Connect();
-      gtable = db.events_list();
-      gegonota.gridControl1.DataSource = gtable;
+      try
+      {
+        gtable = db.events_list();
+        gegonota.gridControl1.DataSource = gtable;
+      }
+      finally
+      {
+        db.Disconnect();
+      }
       // The table is already filled, so its row count can still be read after disconnecting.
-      db.Disconnect();
       this.labelItem1.Text = "Ανακτήθηκαν " + gtable.Rows.Count.ToString() + " γεγονότα";
     }
 
@@ -145,6 +170,7 @@ namespace PublicRelations
       {
         Form.ActiveForm.Height = 900;
       }
+      if (biblia != null) biblia.Dispose();
       biblia = new books_grid();
       this.panel1.Controls.Add(biblia);
       biblia.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -154,10 +180,16 @@ namespace PublicRelations
       DataTable btable = new DataTable();
       DBWrapper db = new DBWrapper(Program.server_ip, Program.database, Program.username, Program.password);
       db.Connect();
-      btable = db.books_list();
-      biblia.gridControl1.DataSource = btable;
-      this.labelItem1.Text = "Ανακτήθηκαν " + btable.Rows.Count.ToString() + " βιβλία";
-      db.Disconnect();
+      try
+      {
+        btable = db.books_list();
+        biblia.gridControl1.DataSource = btable;
+        this.labelItem1.Text = "Ανακτήθηκαν " + btable.Rows.Count.ToString() + " βιβλία";
+      }
+      finally
+      {
+        db.Disconnect();
+      }
     }
 
     private void buttonItem10_Click(object sender, EventArgs e)
@@ -165,6 +197,7 @@ namespace PublicRelations
       book_form bf = new book_form("insert",0);
       bf.ShowDialog();
       bf.Focus();
+      bf.Dispose();
     }
 
     private void buttonItem11_Click(object sender, EventArgs e)
@@ -173,6 +206,7 @@ namespace PublicRelations
       {
         Form.ActiveForm.Height = 900;
       }
+      if (epafes != null) epafes.Dispose();
       epafes = new contacts_grid();
       this.panel1.Controls.Add(epafes);
       epafes.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -182,9 +216,15 @@ namespace PublicRelations
       DataTable ctable = new DataTable();
       DBWrapper db = new DBWrapper(Program.server_ip, Program.database, Program.username, Program.password);
       db.Connect();
-      ctable = db.contacts_list();
-      epafes.gridControl1.DataSource = ctable;
-      db.Disconnect();
+      try
+      {
+        ctable = db.contacts_list();
+        epafes.gridControl1.DataSource = ctable;
+      }
+      finally
+      {
+        db.Disconnect();
+      }
       this.labelItem1.Text = "Ανακτήθηκαν " + ctable.Rows.Count.ToString() + " επαφές";
     }
 
@@ -194,6 +234,7 @@ namespace PublicRelations
       {
         Form.ActiveForm.Height = 900;
       }
+      if (paraggelies != null) paraggelies.Dispose();
       paraggelies = new orders_grid();
       this.panel1.Controls.Add(paraggelies);
       paraggelies.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -203,9 +244,15 @@ namespace PublicRelations
       DataTable otable = new DataTable();
       DBWrapper db = new DBWrapper(Program.server_ip, Program.database, Program.username, Program.password);
       db.Connect();
-      otable = db.orders_list();
-      paraggelies.gridControl1.DataSource = otable;
-      db.Disconnect();
+      try
+      {
+        otable = db.orders_list();
+        paraggelies.gridControl1.DataSource = otable;
+      }
+      finally
+      {
+        db.Disconnect();
+      }
       this.labelItem1.Text = "Ανακτήθηκαν " + otable.Rows.Count.ToString() + " παραγγελίες";
     }
     private void buttonItem14_Click(object sender, EventArgs e)
@@ -213,6 +260,7 @@ namespace PublicRelations
       section_form sec = new section_form("insert",0);
       sec.ShowDialog();
       sec.Focus();
+      sec.Dispose();
     }
 
     private void buttonItem13_Click(object sender, EventArgs e)
@@ -220,6 +268,7 @@ namespace PublicRelations
       institution_form sec = new institution_form("insert",0);
       sec.ShowDialog();
       sec.Focus();
+      sec.Dispose();
     }
 
     private void buttonItem16_Click(object sender, EventArgs e)
@@ -227,6 +276,7 @@ namespace PublicRelations
       simple_search ss = new simple_search();
       ss.ShowDialog();
       ss.Focus();
+      ss.Dispose();
     }
 
     private void buttonItem6_Click(object sender, EventArgs e)
@@ -234,6 +284,7 @@ namespace PublicRelations
       institution_type inst = new institution_type();
       inst.ShowDialog();
       inst.Focus();
+      inst.Dispose();
     }
 
     private void buttonItem17_Click(object sender, EventArgs e)
@@ -241,6 +292,7 @@ namespace PublicRelations
       add_title at = new add_title();
       at.ShowDialog();
       at.Focus();
+      at.Dispose();
     }
 
     private void buttonItem15_Click(object sender, EventArgs e)
@@ -248,6 +300,7 @@ namespace PublicRelations
       search_orders so = new search_orders();
       so.ShowDialog();
       so.Focus();
+      so.Dispose();
     }
 
     private void buttonItem18_Click(object sender, EventArgs e)
@@ -255,6 +308,7 @@ namespace PublicRelations
       add_class ac = new add_class();
       ac.ShowDialog();
       ac.Focus();
+      ac.Dispose();
     }
 
     private void buttonItem6_Click_1(object sender, EventArgs e)
@@ -262,6 +316,7 @@ namespace PublicRelations
       institution_type inst = new institution_type();
       inst.ShowDialog();
       inst.Focus();
+      inst.Dispose();
     }
   }
 }

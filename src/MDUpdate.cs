@@ -78,8 +78,10 @@ namespace PublicRelations
                     continue;
                 }
 
+                // a file below a subfolder is named by its path from here, so two files of one
+                // name in different subfolders keep an entry each
                 x.WriteStartElement("hash");
-                    x.WriteElementString("filename", f.Name.ToString());
+                    x.WriteElementString("filename", f.FullName.Substring(dir.FullName.Length).TrimStart(Path.DirectorySeparatorChar));
                     x.WriteElementString("md5", GetMD5Hash(f.FullName.ToString()));
                 x.WriteFullEndElement();
             }
@@ -87,6 +89,7 @@ namespace PublicRelations
             x.WriteEndElement();
             x.WriteEndDocument();
             x.Flush();
+            x.Close();
         }
 
         public static ArrayList CompareHashes(string installation_path, Hashtable remoteHash)
@@ -100,7 +103,7 @@ namespace PublicRelations
 
             foreach (FileInfo f in files)
             {
-                localHash.Add(f.Name, MDUpdate.GetMD5Hash(f.FullName.ToString()));
+                localHash.Add(f.FullName.Substring(dir.FullName.Length).TrimStart(Path.DirectorySeparatorChar), MDUpdate.GetMD5Hash(f.FullName.ToString()));
             }
 
             foreach (DictionaryEntry entry in remoteHash)
@@ -138,6 +141,7 @@ namespace PublicRelations
                 catch (WebException webex)
                 {
                     response = webex.Response as HttpWebResponse;
+                    if (response == null) throw;
                 }
 
 
@@ -151,6 +155,7 @@ namespace PublicRelations
                     XmlDocument doc = new XmlDocument();
 
                     doc.Load(textReader);
+                    webResponse.Close();
                     XmlElement rootElement = doc.DocumentElement;
                     XmlNodeList hashChildren = rootElement.SelectNodes("//hashes");
                     try
@@ -199,6 +204,7 @@ namespace PublicRelations
                 XmlDocument doc = new XmlDocument();
 
                 doc.Load(versionTextReader);
+                sr.Close();
                 XmlNodeList versionChildren = doc.SelectNodes("version");
 
                 XmlNode revision = versionChildren.Item(0).SelectSingleNode("revision");
@@ -207,7 +213,7 @@ namespace PublicRelations
                 XmlNode xmlfile = versionChildren.Item(0).SelectSingleNode("xmlfile");
 
                 // add the variables to our arraylist
-                versionInfo.Add(float.Parse(revision.InnerText));
+                versionInfo.Add(float.Parse(revision.InnerText, System.Globalization.CultureInfo.InvariantCulture));
                 versionInfo.Add(filename.InnerText);
 
             }
@@ -236,6 +242,7 @@ namespace PublicRelations
                 XmlDocument doc = new XmlDocument();
 
                 doc.Load(versionTextReader);
+                sr.Close();
                 XmlNodeList xmlNodes = doc.SelectNodes("version");
 
                 XmlNode name = xmlNodes.Item(0).SelectSingleNode("name");
@@ -251,7 +258,7 @@ namespace PublicRelations
                 // add the variables to our hashtable
                 versionInfo.Add("url", url.InnerText);
                 versionInfo.Add("name", name.InnerText);
-                versionInfo.Add("revision", float.Parse(revision.InnerText));
+                versionInfo.Add("revision", float.Parse(revision.InnerText, System.Globalization.CultureInfo.InvariantCulture));
                 versionInfo.Add("filename", filename.InnerText);
                 versionInfo.Add("xmlfile", xmlfile.InnerText);
                 versionInfo.Add("channel", channel.InnerText);
@@ -286,6 +293,7 @@ namespace PublicRelations
                 catch (WebException webex)
                 {
                     response = webex.Response as HttpWebResponse;
+                    if (response == null) throw;
                 }
 
                 if (response.StatusCode.ToString() != "NotFound")
@@ -297,6 +305,7 @@ namespace PublicRelations
                     XmlDocument doc = new XmlDocument();
 
                     doc.Load(textReader);
+                    webResponse.Close();
                     XmlNodeList xmlNodes = doc.SelectNodes("version");
 
                     XmlNode name = xmlNodes.Item(0).SelectSingleNode("name");
@@ -310,7 +319,7 @@ namespace PublicRelations
 
                     // add the variables to our hashtable
                     versionInfo.Add("name", name.InnerText);
-                    versionInfo.Add("revision", float.Parse(revision.InnerText));
+                    versionInfo.Add("revision", float.Parse(revision.InnerText, System.Globalization.CultureInfo.InvariantCulture));
                     versionInfo.Add("filename", filename.InnerText);
                     versionInfo.Add("xmlfile", xmlfile.InnerText);
                     versionInfo.Add("channel", channel.InnerText);
@@ -345,6 +354,7 @@ namespace PublicRelations
                 catch (WebException webex)
                 {
                     response = webex.Response as HttpWebResponse;
+                    if (response == null) throw;
                 }
 
                 if (response.StatusCode.ToString() != "NotFound")
@@ -356,6 +366,7 @@ namespace PublicRelations
                     XmlDocument doc = new XmlDocument();
 
                     doc.Load(textReader);
+                    webResponse.Close();
                     XmlElement rootElement = doc.DocumentElement;
                     XmlNodeList hashChildren = rootElement.SelectNodes("//hashes");
                     XmlNodeList versionChildren = doc.SelectNodes("version");
@@ -365,7 +376,7 @@ namespace PublicRelations
                     XmlNode xmlfile = versionChildren.Item(0).SelectSingleNode("xmlfile");
 
                     // add the variables to our arraylist
-                    versionInfo.Add(float.Parse(revision.InnerText));
+                    versionInfo.Add(float.Parse(revision.InnerText, System.Globalization.CultureInfo.InvariantCulture));
                     versionInfo.Add(filename.InnerText);
 
                 }

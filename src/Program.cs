@@ -83,7 +83,8 @@ namespace PublicRelations
         {
 
             Form split = new splash();
-            split.ShowDialog();
+            split.Show();
+            split.Refresh();
             split.Focus();
             System.Threading.Thread.Sleep(2000);
             split.Hide();
@@ -120,7 +121,8 @@ namespace PublicRelations
                     }
                     else
                     {
-                        rem_hash = MDUpdate.read_remote_config(loc_hash["url"].ToString() + "/dorvotix/pr" + config_file);
+                        loc_hash["channel"] = "/dorvotix/pr/";
+                        rem_hash = MDUpdate.read_remote_config(loc_hash["url"].ToString() + loc_hash["channel"].ToString() + config_file);
                     }
 
                     version = loc_hash["revision"].ToString().Replace(",",".");

@@ -29,6 +29,8 @@ namespace PublicRelations
             XmlDocument doc = new XmlDocument();
             //Load the file into the XmlDocument
             doc.Load(reader);
+            reader.Close();
+            st.Close();
             // The root element must be "server"; if it is not, Item(0) returns null and the next
             // line throws.
             XmlNodeList ipnode = doc.SelectNodes("server");
@@ -49,7 +51,7 @@ namespace PublicRelations
         }
         /// <summary>
         /// Returns revision, filename and xmlfile from the published version file, or three "error"
-        /// entries when there is no response or it is 404.
+        /// entries when there is no response or it is an error.
         /// </summary>
         public static ArrayList read_server()
         { //reads XML stored in the server
@@ -69,12 +71,11 @@ namespace PublicRelations
 
             }
 
-            // Only a 404 is treated as missing; any other non-null response goes on to be parsed.
-            if (resp != null && resp.StatusCode.ToString() != "NotFound")
+            // Only a successful response is parsed; a 404 or any other error counts as missing.
+            if (resp != null && resp.StatusCode == HttpStatusCode.OK)
             {
 
-            // The request is sent again here, and this call throws if that second attempt fails.
-            WebResponse response = req.GetResponse();
+            WebResponse response = resp;
             Stream stream = response.GetResponseStream();
             XmlTextReader reader = new XmlTextReader(stream);
             reader.XmlResolver = null;
@@ -82,6 +83,7 @@ namespace PublicRelations
 
             //Load the file into the XmlDocument
             doc.Load(reader);
+            response.Close();
 
             XmlNodeList ipnode = doc.SelectNodes("version");
             XmlNode revision = ipnode.Item(0).SelectSingleNode("revision");
@@ -95,6 +97,7 @@ namespace PublicRelations
             }
             else
             {
+                if (resp != null) resp.Close();
                 string_to_return.Add("error");
                 string_to_return.Add("error");
                 string_to_return.Add("error");
@@ -159,10 +162,10 @@ namespace PublicRelations
                 resp = ex.Response as HttpWebResponse;
             }
 
-            if (resp != null && resp.StatusCode.ToString() != "NotFound")
+            if (resp != null && resp.StatusCode == HttpStatusCode.OK)
             {
 
-                WebResponse response = req.GetResponse();
+                WebResponse response = resp;
                 Stream stream = response.GetResponseStream();
                 XmlTextReader reader = new XmlTextReader(stream);
                 reader.XmlResolver = null;
@@ -170,6 +173,7 @@ namespace PublicRelations
 
                 //Load the file into the XmlDocument
                 doc.Load(reader);
+                response.Close();
 
                 // The feed is parsed only if its root element is "version"; otherwise Item(0) is
                 // null and this method throws.
@@ -183,6 +187,7 @@ namespace PublicRelations
             }
             else
             {
+                if (resp != null) resp.Close();
                 string_to_return.Add("error");
                 string_to_return.Add("error");
                 string_to_return.Add("error");

@@ -81,6 +81,8 @@ namespace PublicRelations.Tests
             Directory.CreateDirectory(dir);
             File.WriteAllText(Path.Combine(dir, "version.xml"), Version("1.1"));
             File.WriteAllText(Path.Combine(dir, "a.txt"), "a");
+            Directory.CreateDirectory(Path.Combine(dir, "sub"));
+            File.WriteAllText(Path.Combine(dir, "sub", "a.txt"), "b");
             string same = "<hashes><hash><filename>a.txt</filename><md5>" + MDUpdate.GetMD5Hash(Path.Combine(dir, "a.txt")) + "</md5></hash></hashes>";
             string changed = "<hashes><hash><filename>a.txt</filename><md5>00</md5></hash></hashes>";
 
@@ -94,14 +96,19 @@ namespace PublicRelations.Tests
             Assert.Equal(2, asked.Count);
             Assert.StartsWith("Βρέθηκε νέα έκδοση", asked[0]);
             Assert.StartsWith("Κάποια αρχεία του προγράμματος διαφέρουν", asked[1]);
+
+            // With no channel the default one is read, for the version and the hashes alike.
+            File.WriteAllText(Path.Combine(dir, "version.xml"), Version("1.1").Replace("/dorvotix/pr/", ""));
+            using (Serve(Version("1.1"), same))
+                Assert.Empty(CheckNew(dir));
         }
 
         [Fact]
         public void Md5_command_hashes_each_file_but_the_excluded_ones()
         {
             string dir = Path.Combine(Path.GetTempPath(), "pr_md5_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            foreach (string name in new[] { "a.txt", "connection.xml", "updater.exe" })
+            Directory.CreateDirectory(Path.Combine(dir, "sub"));
+            foreach (string name in new[] { "a.txt", "connection.xml", "updater.exe", Path.Combine("sub", "a.txt") })
                 File.WriteAllText(Path.Combine(dir, name), name);
 
             ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PublicRelations.exe") + "\" md5");
@@ -114,10 +121,9 @@ namespace PublicRelations.Tests
             XmlDocument doc = new XmlDocument();
             doc.Load(Path.Combine(dir, "md5.xml"));
             XmlNodeList hashes = doc.SelectNodes("/hashes/hash");
-            Assert.Equal(1, hashes.Count);
-            Assert.Equal("a.txt", hashes[0]["filename"].InnerText);
+            Assert.Equal(new[] { "a.txt", Path.Combine("sub", "a.txt") }, hashes.Cast<XmlNode>().Select(h => h["filename"].InnerText).OrderBy(n => n));
             string expected = BitConverter.ToString(MD5.Create().ComputeHash(Encoding.UTF8.GetBytes("a.txt"))).Replace("-", "");
-            Assert.Equal(expected, hashes[0]["md5"].InnerText);
+            Assert.Equal(expected, doc.SelectSingleNode("/hashes/hash[filename='a.txt']/md5").InnerText);
         }
     }
 }
