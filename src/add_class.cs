@@ -64,10 +64,10 @@ namespace PublicRelations
             // 
             this.groupPanel1.CanvasColor = System.Drawing.SystemColors.Control;
             this.groupPanel1.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
-            this.groupPanel1.Controls.Add((System.Windows.Forms.Control)this.labelX1);
-            this.groupPanel1.Controls.Add((System.Windows.Forms.Control)this.name_box);
-            this.groupPanel1.Controls.Add((System.Windows.Forms.Control)this.buttonX2);
-            this.groupPanel1.Controls.Add((System.Windows.Forms.Control)this.buttonX1);
+            this.groupPanel1.Controls.Add(this.labelX1);
+            this.groupPanel1.Controls.Add(this.name_box);
+            this.groupPanel1.Controls.Add(this.buttonX2);
+            this.groupPanel1.Controls.Add(this.buttonX1);
             this.groupPanel1.Dock = DockStyle.Fill;
             this.groupPanel1.Location = new Point(0, 0);
             this.groupPanel1.Name = "groupPanel1";
@@ -136,7 +136,7 @@ namespace PublicRelations
             this.AutoScaleDimensions = new SizeF(6f, 13f);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(400, 120);
-            this.Controls.Add((System.Windows.Forms.Control)this.groupPanel1);
+            this.Controls.Add(this.groupPanel1);
             this.Name = "add_class";
             this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "Κατηγορία Μαθήματος";

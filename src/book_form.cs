@@ -34,7 +34,7 @@ namespace PublicRelations
             this.row = row1;
             DBWrapper dbWrapper = new DBWrapper(Program.server_ip, Program.database, Program.username, Program.password);
             dbWrapper.Connect();
-            this.author_combo.DataSource = (object)dbWrapper.author_list();
+            this.author_combo.DataSource = dbWrapper.author_list();
             this.author_combo.DisplayMember = "Author";
             this.author_combo.ValueMember = "Spcode";
             this.author_combo.SelectedIndex = -1;
@@ -51,8 +51,8 @@ namespace PublicRelations
         private void buttonX2_Click(object sender, EventArgs e)
         {
             ArrayList arr = new ArrayList();
-            arr.Add((object)this.title_box.Text);
-            arr.Add((object)this.author_combo.Text);
+            arr.Add(this.title_box.Text);
+            arr.Add(this.author_combo.Text);
 
             DBWrapper dbWrapper = new DBWrapper(Program.server_ip, Program.database, Program.username, Program.password);
             dbWrapper.Connect();
@@ -89,12 +89,12 @@ namespace PublicRelations
             // 
             this.groupPanel1.CanvasColor = System.Drawing.SystemColors.Control;
             this.groupPanel1.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
-            this.groupPanel1.Controls.Add((System.Windows.Forms.Control)this.labelX1);
-            this.groupPanel1.Controls.Add((System.Windows.Forms.Control)this.title_box);
-            this.groupPanel1.Controls.Add((System.Windows.Forms.Control)this.labelX2);
-            this.groupPanel1.Controls.Add((System.Windows.Forms.Control)this.author_combo);
-            this.groupPanel1.Controls.Add((System.Windows.Forms.Control)this.buttonX2);
-            this.groupPanel1.Controls.Add((System.Windows.Forms.Control)this.buttonX1);
+            this.groupPanel1.Controls.Add(this.labelX1);
+            this.groupPanel1.Controls.Add(this.title_box);
+            this.groupPanel1.Controls.Add(this.labelX2);
+            this.groupPanel1.Controls.Add(this.author_combo);
+            this.groupPanel1.Controls.Add(this.buttonX2);
+            this.groupPanel1.Controls.Add(this.buttonX1);
             this.groupPanel1.Dock = DockStyle.Fill;
             this.groupPanel1.Location = new Point(0, 0);
             this.groupPanel1.Name = "groupPanel1";
@@ -163,7 +163,7 @@ namespace PublicRelations
             this.AutoScaleDimensions = new SizeF(6f, 13f);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(400, 150);
-            this.Controls.Add((System.Windows.Forms.Control)this.groupPanel1);
+            this.Controls.Add(this.groupPanel1);
             this.Name = "book_form";
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "Βιβλίο";

@@ -43,16 +43,16 @@ namespace PublicRelations
             this.row = row1;
             DBWrapper dbWrapper = new DBWrapper(Program.server_ip, Program.database, Program.username, Program.password);
             dbWrapper.Connect();
-            this.person_combo.DataSource = (object)dbWrapper.people_names();
+            this.person_combo.DataSource = dbWrapper.people_names();
             this.person_combo.DisplayMember = "Name";
             this.person_combo.ValueMember = "Spcode";
             this.person_combo.SelectedIndex = -1;
-            this.type_combo.DataSource = (object)dbWrapper.event_type_list();
+            this.type_combo.DataSource = dbWrapper.event_type_list();
             this.type_combo.DisplayMember = "Name";
             this.type_combo.ValueMember = "Spcode";
             this.type_combo.SelectedIndex = -1;
             if (person_id != 0)
-                this.person_combo.SelectedValue = (object)person_id;
+                this.person_combo.SelectedValue = person_id;
 
             if (this.mode == "update")
             {
@@ -71,14 +71,14 @@ namespace PublicRelations
         {
             ArrayList arr = new ArrayList();
             // Positional: the order must match what event_operations reads.
-            arr.Add((object)int.Parse(this.person_combo.SelectedValue.ToString()));
-            arr.Add((object)int.Parse(this.type_combo.SelectedValue.ToString()));
-            arr.Add((object)this.event_date.Value.ToString("yyyy-MM-dd HH:mm:ss"));
-            arr.Add((object)this.person_combo.Text);
-            arr.Add((object)this.type_combo.Text);
-            arr.Add((object)this.time_box.Text);
-            arr.Add((object)this.notes_box.Text);
-            arr.Add((object)this.type_box.Text);
+            arr.Add(int.Parse(this.person_combo.SelectedValue.ToString()));
+            arr.Add(int.Parse(this.type_combo.SelectedValue.ToString()));
+            arr.Add(this.event_date.Value.ToString("yyyy-MM-dd HH:mm:ss"));
+            arr.Add(this.person_combo.Text);
+            arr.Add(this.type_combo.Text);
+            arr.Add(this.time_box.Text);
+            arr.Add(this.notes_box.Text);
+            arr.Add(this.type_box.Text);
 
             DBWrapper dbWrapper = new DBWrapper(Program.server_ip, Program.database, Program.username, Program.password);
             dbWrapper.Connect();
@@ -123,20 +123,20 @@ namespace PublicRelations
             // 
             this.groupPanel1.CanvasColor = System.Drawing.SystemColors.Control;
             this.groupPanel1.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
-            this.groupPanel1.Controls.Add((System.Windows.Forms.Control)this.labelX1);
-            this.groupPanel1.Controls.Add((System.Windows.Forms.Control)this.person_combo);
-            this.groupPanel1.Controls.Add((System.Windows.Forms.Control)this.labelX2);
-            this.groupPanel1.Controls.Add((System.Windows.Forms.Control)this.type_combo);
-            this.groupPanel1.Controls.Add((System.Windows.Forms.Control)this.labelX3);
-            this.groupPanel1.Controls.Add((System.Windows.Forms.Control)this.event_date);
-            this.groupPanel1.Controls.Add((System.Windows.Forms.Control)this.labelX4);
-            this.groupPanel1.Controls.Add((System.Windows.Forms.Control)this.time_box);
-            this.groupPanel1.Controls.Add((System.Windows.Forms.Control)this.labelX5);
-            this.groupPanel1.Controls.Add((System.Windows.Forms.Control)this.type_box);
-            this.groupPanel1.Controls.Add((System.Windows.Forms.Control)this.labelX6);
-            this.groupPanel1.Controls.Add((System.Windows.Forms.Control)this.notes_box);
-            this.groupPanel1.Controls.Add((System.Windows.Forms.Control)this.buttonX2);
-            this.groupPanel1.Controls.Add((System.Windows.Forms.Control)this.buttonX1);
+            this.groupPanel1.Controls.Add(this.labelX1);
+            this.groupPanel1.Controls.Add(this.person_combo);
+            this.groupPanel1.Controls.Add(this.labelX2);
+            this.groupPanel1.Controls.Add(this.type_combo);
+            this.groupPanel1.Controls.Add(this.labelX3);
+            this.groupPanel1.Controls.Add(this.event_date);
+            this.groupPanel1.Controls.Add(this.labelX4);
+            this.groupPanel1.Controls.Add(this.time_box);
+            this.groupPanel1.Controls.Add(this.labelX5);
+            this.groupPanel1.Controls.Add(this.type_box);
+            this.groupPanel1.Controls.Add(this.labelX6);
+            this.groupPanel1.Controls.Add(this.notes_box);
+            this.groupPanel1.Controls.Add(this.buttonX2);
+            this.groupPanel1.Controls.Add(this.buttonX1);
             this.groupPanel1.Dock = DockStyle.Fill;
             this.groupPanel1.Location = new Point(0, 0);
             this.groupPanel1.Name = "groupPanel1";
@@ -274,7 +274,7 @@ namespace PublicRelations
             this.AutoScaleDimensions = new SizeF(6f, 13f);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(400, 330);
-            this.Controls.Add((System.Windows.Forms.Control)this.groupPanel1);
+            this.Controls.Add(this.groupPanel1);
             this.Name = "event_form";
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "Γεγονός";

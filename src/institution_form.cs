@@ -63,7 +63,7 @@ namespace PublicRelations
                 // The combo's display and value columns below must exist in this table, or binding
                 // fails.
                 dataTable1 = dbWrapper.institution_types();
-                this.type_combo.DataSource = (object)dataTable1;
+                this.type_combo.DataSource = dataTable1;
                 this.type_combo.DisplayMember = "Type";
                 this.type_combo.ValueMember = "Spcode";
                 // Clears the automatic first-item selection that binding a DataSource makes, so a new
@@ -75,7 +75,7 @@ namespace PublicRelations
                     dataTable2 = dbWrapper.get_institution(this.row);
                     // Assumes get_institution returned at least one row; an unknown row id throws
                     // here. Only the first row is used.
-                    this.type_combo.SelectedValue = (object)dataTable2.Rows[0]["Focode"];
+                    this.type_combo.SelectedValue = dataTable2.Rows[0]["Focode"];
                     this.title_box.Text = dataTable2.Rows[0]["Name"].ToString();
                     this.address_box.Text = dataTable2.Rows[0]["Address"].ToString();
                     this.number_box.Text = dataTable2.Rows[0]["Number"].ToString();
@@ -106,22 +106,22 @@ namespace PublicRelations
                 MessageBoxEx.Show("Παρακαλώ επιλέξτε είδος φορέα.");
                 return;
             }
-            arr.Add((object)int.Parse(this.type_combo.SelectedValue.ToString()));
+            arr.Add(int.Parse(this.type_combo.SelectedValue.ToString()));
             // The order of this list is positional; it must match what foreas_operations reads, so
             // adding or moving a field means changing both sides.
-            arr.Add((object)this.type_combo.Text);
-            arr.Add((object)this.title_box.Text);
-            arr.Add((object)this.address_box.Text);
-            arr.Add((object)this.number_box.Text);
-            arr.Add((object)this.city_box.Text);
-            arr.Add((object)this.zip_box.Text);
-            arr.Add((object)this.phone_box.Text);
-            arr.Add((object)this.phone2_box.Text);
-            arr.Add((object)this.area_box.Text);
-            arr.Add((object)this.website_box.Text);
-            arr.Add((object)this.fax_box.Text);
-            arr.Add((object)this.mail_box.Text);
-            arr.Add((object)this.notes_box.Text);
+            arr.Add(this.type_combo.Text);
+            arr.Add(this.title_box.Text);
+            arr.Add(this.address_box.Text);
+            arr.Add(this.number_box.Text);
+            arr.Add(this.city_box.Text);
+            arr.Add(this.zip_box.Text);
+            arr.Add(this.phone_box.Text);
+            arr.Add(this.phone2_box.Text);
+            arr.Add(this.area_box.Text);
+            arr.Add(this.website_box.Text);
+            arr.Add(this.fax_box.Text);
+            arr.Add(this.mail_box.Text);
+            arr.Add(this.notes_box.Text);
 
             DBWrapper dbWrapper = new DBWrapper(Program.server_ip, Program.database, Program.username, Program.password);
             dbWrapper.Connect();
@@ -188,34 +188,34 @@ namespace PublicRelations
             // 
             this.groupPanel2.CanvasColor = System.Drawing.SystemColors.Control;
             this.groupPanel2.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
-            this.groupPanel2.Controls.Add((System.Windows.Forms.Control)this.labelX12);
-            this.groupPanel2.Controls.Add((System.Windows.Forms.Control)this.phone2_box);
-            this.groupPanel2.Controls.Add((System.Windows.Forms.Control)this.labelX11);
-            this.groupPanel2.Controls.Add((System.Windows.Forms.Control)this.mail_box);
-            this.groupPanel2.Controls.Add((System.Windows.Forms.Control)this.labelX2);
-            this.groupPanel2.Controls.Add((System.Windows.Forms.Control)this.zip_label);
-            this.groupPanel2.Controls.Add((System.Windows.Forms.Control)this.zip_box);
-            this.groupPanel2.Controls.Add((System.Windows.Forms.Control)this.labelX1);
-            this.groupPanel2.Controls.Add((System.Windows.Forms.Control)this.buttonX2);
-            this.groupPanel2.Controls.Add((System.Windows.Forms.Control)this.buttonX1);
-            this.groupPanel2.Controls.Add((System.Windows.Forms.Control)this.type_combo);
-            this.groupPanel2.Controls.Add((System.Windows.Forms.Control)this.website_box);
-            this.groupPanel2.Controls.Add((System.Windows.Forms.Control)this.fax_box);
-            this.groupPanel2.Controls.Add((System.Windows.Forms.Control)this.phone_box);
-            this.groupPanel2.Controls.Add((System.Windows.Forms.Control)this.city_box);
-            this.groupPanel2.Controls.Add((System.Windows.Forms.Control)this.area_box);
-            this.groupPanel2.Controls.Add((System.Windows.Forms.Control)this.notes_box);
-            this.groupPanel2.Controls.Add((System.Windows.Forms.Control)this.labelX10);
-            this.groupPanel2.Controls.Add((System.Windows.Forms.Control)this.labelX9);
-            this.groupPanel2.Controls.Add((System.Windows.Forms.Control)this.labelX8);
-            this.groupPanel2.Controls.Add((System.Windows.Forms.Control)this.labelX7);
-            this.groupPanel2.Controls.Add((System.Windows.Forms.Control)this.labelX6);
-            this.groupPanel2.Controls.Add((System.Windows.Forms.Control)this.labelX5);
-            this.groupPanel2.Controls.Add((System.Windows.Forms.Control)this.address_box);
-            this.groupPanel2.Controls.Add((System.Windows.Forms.Control)this.number_box);
-            this.groupPanel2.Controls.Add((System.Windows.Forms.Control)this.title_box);
-            this.groupPanel2.Controls.Add((System.Windows.Forms.Control)this.labelX4);
-            this.groupPanel2.Controls.Add((System.Windows.Forms.Control)this.labelX3);
+            this.groupPanel2.Controls.Add(this.labelX12);
+            this.groupPanel2.Controls.Add(this.phone2_box);
+            this.groupPanel2.Controls.Add(this.labelX11);
+            this.groupPanel2.Controls.Add(this.mail_box);
+            this.groupPanel2.Controls.Add(this.labelX2);
+            this.groupPanel2.Controls.Add(this.zip_label);
+            this.groupPanel2.Controls.Add(this.zip_box);
+            this.groupPanel2.Controls.Add(this.labelX1);
+            this.groupPanel2.Controls.Add(this.buttonX2);
+            this.groupPanel2.Controls.Add(this.buttonX1);
+            this.groupPanel2.Controls.Add(this.type_combo);
+            this.groupPanel2.Controls.Add(this.website_box);
+            this.groupPanel2.Controls.Add(this.fax_box);
+            this.groupPanel2.Controls.Add(this.phone_box);
+            this.groupPanel2.Controls.Add(this.city_box);
+            this.groupPanel2.Controls.Add(this.area_box);
+            this.groupPanel2.Controls.Add(this.notes_box);
+            this.groupPanel2.Controls.Add(this.labelX10);
+            this.groupPanel2.Controls.Add(this.labelX9);
+            this.groupPanel2.Controls.Add(this.labelX8);
+            this.groupPanel2.Controls.Add(this.labelX7);
+            this.groupPanel2.Controls.Add(this.labelX6);
+            this.groupPanel2.Controls.Add(this.labelX5);
+            this.groupPanel2.Controls.Add(this.address_box);
+            this.groupPanel2.Controls.Add(this.number_box);
+            this.groupPanel2.Controls.Add(this.title_box);
+            this.groupPanel2.Controls.Add(this.labelX4);
+            this.groupPanel2.Controls.Add(this.labelX3);
             this.groupPanel2.Dock = DockStyle.Fill;
             this.groupPanel2.Location = new Point(0, 0);
             this.groupPanel2.Name = "groupPanel2";
@@ -493,7 +493,7 @@ namespace PublicRelations
             this.AutoScaleDimensions = new SizeF(6f, 13f);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(697, 341);
-            this.Controls.Add((System.Windows.Forms.Control)this.groupPanel2);
+            this.Controls.Add(this.groupPanel2);
             this.Name = "institution_form";
             this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "institution_form";

@@ -24,7 +24,7 @@ namespace PublicRelations
             this.InitializeComponent();
             DBWrapper dbWrapper = new DBWrapper(Program.server_ip, Program.database, Program.username, Program.password);
             dbWrapper.Connect();
-            this.type_combo.DataSource = (object)dbWrapper.institution_types();
+            this.type_combo.DataSource = dbWrapper.institution_types();
             this.type_combo.DisplayMember = "Type";
             this.type_combo.ValueMember = "Spcode";
             this.type_combo.SelectedIndex = -1;
@@ -79,10 +79,10 @@ namespace PublicRelations
             // 
             this.groupPanel1.CanvasColor = System.Drawing.SystemColors.Control;
             this.groupPanel1.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
-            this.groupPanel1.Controls.Add((System.Windows.Forms.Control)this.labelX1);
-            this.groupPanel1.Controls.Add((System.Windows.Forms.Control)this.type_combo);
-            this.groupPanel1.Controls.Add((System.Windows.Forms.Control)this.buttonX2);
-            this.groupPanel1.Controls.Add((System.Windows.Forms.Control)this.buttonX1);
+            this.groupPanel1.Controls.Add(this.labelX1);
+            this.groupPanel1.Controls.Add(this.type_combo);
+            this.groupPanel1.Controls.Add(this.buttonX2);
+            this.groupPanel1.Controls.Add(this.buttonX1);
             this.groupPanel1.Dock = DockStyle.Fill;
             this.groupPanel1.Location = new Point(0, 0);
             this.groupPanel1.Name = "groupPanel1";
@@ -154,7 +154,7 @@ namespace PublicRelations
             this.AutoScaleDimensions = new SizeF(6f, 13f);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(400, 120);
-            this.Controls.Add((System.Windows.Forms.Control)this.groupPanel1);
+            this.Controls.Add(this.groupPanel1);
             this.Name = "institution_type";
             this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "Είδος Φορέα";

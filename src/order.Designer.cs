@@ -99,7 +99,7 @@ namespace PublicRelations
                    
                     authors_list = myNew.author_list();                       
                     person_name = myNew.contacts_list();
-                    lesson = myNew.get_lesson(Int32.Parse(this.person_id.ToString()));                    
+                    lesson = myNew.get_lesson(this.person_id);                    
                     this.section_box.DataSource = myNew.tmimata_list(Int32.Parse(orders.Rows[0]["Spforeas"].ToString()));
                     this.section_box.DisplayMember = "Name";
                     this.section_box.ValueMember = "Spcode";
