@@ -73,7 +73,7 @@ namespace PublicRelations
             {
 
                 // we don't need these in our list
-                if (exclude_files.Contains(f.Name.ToString()))
+                if (exclude_files.Contains(f.Name))
                 {
                     continue;
                 }
@@ -82,7 +82,7 @@ namespace PublicRelations
                 // name in different subfolders keep an entry each
                 x.WriteStartElement("hash");
                     x.WriteElementString("filename", f.FullName.Substring(dir.FullName.Length).TrimStart(Path.DirectorySeparatorChar));
-                    x.WriteElementString("md5", GetMD5Hash(f.FullName.ToString()));
+                    x.WriteElementString("md5", GetMD5Hash(f.FullName));
                 x.WriteFullEndElement();
             }
 
@@ -103,7 +103,7 @@ namespace PublicRelations
 
             foreach (FileInfo f in files)
             {
-                localHash.Add(f.FullName.Substring(dir.FullName.Length).TrimStart(Path.DirectorySeparatorChar), MDUpdate.GetMD5Hash(f.FullName.ToString()));
+                localHash.Add(f.FullName.Substring(dir.FullName.Length).TrimStart(Path.DirectorySeparatorChar), MDUpdate.GetMD5Hash(f.FullName));
             }
 
             foreach (DictionaryEntry entry in remoteHash)

@@ -140,7 +140,7 @@ namespace PublicRelations
 
 
                     md5_h =  MDUpdate.read_remote_md5(loc_hash["url"].ToString() + loc_hash["channel"].ToString() + "md5.xml");
-                    dif = MDUpdate.CompareHashes(curDir.FullName.ToString(), md5_h);
+                    dif = MDUpdate.CompareHashes(curDir.FullName, md5_h);
 
                     if (dif.Count > 0)
                     {
@@ -178,7 +178,7 @@ namespace PublicRelations
             try
             {
                 Process proc = new Process();
-                proc.StartInfo.FileName = curDir.FullName.ToString() + @"\updater.exe";
+                proc.StartInfo.FileName = curDir.FullName + @"\updater.exe";
                 proc.Start();
                 Environment.Exit(0);
 

@@ -366,7 +366,7 @@ namespace PublicRelations
                 temp.Add(this.last_name_combo.Text);
 
                 //ruler 6
-                temp.Add(AddSlashes(this.class_combo.Text.ToString()));//χ
+                temp.Add(AddSlashes(this.class_combo.Text));//χ
                 //ruler 7
                 temp.Add(this.order_date.Value.ToString("yyyy-MM-dd HH:mm:ss"));
 

@@ -455,12 +455,12 @@ namespace PublicRelations
 			string query_string="";
 
 			// Criteria match by prefix: year "201" also matches 2010 to 2019.
-			if(inst_box.Text.ToString()!="")
+			if(inst_box.Text!="")
 			{
-				query_string=query_string+"Ssforeas LIKE '"+sql_escape(inst_box.Text.ToString())+"%'";				
+				query_string=query_string+"Ssforeas LIKE '"+sql_escape(inst_box.Text)+"%'";				
 			}
 
-			if(section_box.Text.ToString()!="")
+			if(section_box.Text!="")
 			{
 				// The AND separator is added only after the first criterion that is present, so
 				// criteria can be skipped in any combination.
@@ -468,27 +468,27 @@ namespace PublicRelations
 				{
 					query_string=query_string+" AND ";
 				}
-				query_string=query_string+"`Sssection` LIKE '"+sql_escape(section_box.Text.ToString())+"%'";
+				query_string=query_string+"`Sssection` LIKE '"+sql_escape(section_box.Text)+"%'";
 			}
 
-			if(fek_box.Text.ToString()!="")
+			if(fek_box.Text!="")
 			{
 				if(query_string.Length >0)
 				{
 					query_string=query_string+" AND ";
 				}
-				query_string=query_string+"`A8` LIKE '"+sql_escape(fek_box.Text.ToString())+"%'";
+				query_string=query_string+"`A8` LIKE '"+sql_escape(fek_box.Text)+"%'";
 			}
 
-			if(da_box.Text.ToString()!="")
+			if(da_box.Text!="")
 			{
 				if(query_string.Length >0)
 				{
 					query_string=query_string+" AND ";
 				}
-				query_string=query_string+"`A7` LIKE '"+sql_escape(da_box.Text.ToString())+"%'";
+				query_string=query_string+"`A7` LIKE '"+sql_escape(da_box.Text)+"%'";
 			}
-			if(year_box.Text.ToString()!="")
+			if(year_box.Text!="")
 			{
 				if(query_string.Length >0)
 				{
@@ -496,30 +496,30 @@ namespace PublicRelations
 				}
 				// Year is compared as text with LIKE, so a partial year acts as a prefix filter,
 				// not a numeric range.
-				query_string=query_string+"`A13` LIKE '"+sql_escape(year_box.Text.ToString())+"%'";
+				query_string=query_string+"`A13` LIKE '"+sql_escape(year_box.Text)+"%'";
 			}	
 			
 			// Author and book filter on the combo's displayed text, not its selected value, so
 			// hand-typed text that matches no list entry still filters.
-			if(author_combo.Text.ToString()!="")
+			if(author_combo.Text!="")
 			{
 				if(query_string.Length >0)
 				{
 					query_string=query_string+" AND ";
 				}
-				query_string=query_string+"`A1` LIKE '"+sql_escape(author_combo.Text.ToString())+"%'";
+				query_string=query_string+"`A1` LIKE '"+sql_escape(author_combo.Text)+"%'";
 			}
 			
-			if(book_combo.Text.ToString()!="")
+			if(book_combo.Text!="")
 			{
 				if(query_string.Length >0)
 				{
 					query_string=query_string+" AND ";
 				}
-				query_string=query_string+"`A6` LIKE '"+sql_escape(book_combo.Text.ToString())+"%'";
+				query_string=query_string+"`A6` LIKE '"+sql_escape(book_combo.Text)+"%'";
 			}
 
-			if(semester_box.Text.ToString()!="")
+			if(semester_box.Text!="")
 			{
 				if(query_string.Length >0)
 				{
@@ -527,7 +527,7 @@ namespace PublicRelations
 				}
 				// Unlike the other criteria, semester matches anywhere in the column (leading and
 				// trailing %), so "1" also matches "11".
-				query_string=query_string+"`A3` LIKE '%"+sql_escape(semester_box.Text.ToString())+"%'";
+				query_string=query_string+"`A3` LIKE '%"+sql_escape(semester_box.Text)+"%'";
 			}
 
 			
@@ -627,7 +627,7 @@ namespace PublicRelations
 		{
 			// The header always shows the year box text, even when it is empty and the search was
 			// by other criteria.
-			string reportHeader="Οίκος Άλφα - Αποτελέσματα Αναζήτησης\n"+"Έτος: "+year_box.Text.ToString()+"\n";
+			string reportHeader="Οίκος Άλφα - Αποτελέσματα Αναζήτησης\n"+"Έτος: "+year_box.Text+"\n";
 			e.Graph.Font=new System.Drawing.Font("Arial",8,FontStyle.Bold);
 			// The header has a fixed height of 50 units across the full printable width, which
 			// leaves room for the two text lines.
@@ -640,7 +640,7 @@ namespace PublicRelations
 			// A timestamp to the second gives a new file name for each export, for example
 			// pr_20240131_142502.xls. Two exports within the same second write to the same name.
 			string ms=System.DateTime.Now.ToString("yyyyMMdd_HHmmss");
-			string filename=System.Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory).ToString();
+			string filename=System.Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory);
 			filename=filename+"\\pr_"+ms+".xls";
 	
 			DevExpress.XtraPrinting.PrintingSystem ps=new DevExpress.XtraPrinting.PrintingSystem(this.components); 

@@ -417,7 +417,7 @@ namespace PublicRelations
             updateArrayList.Add(notes_box.Text);
             // The institution's display name goes last, after the notes, and is the one item not
             // stored in a box of this form.
-            updateArrayList.Add(institution_combo.Text.ToString());
+            updateArrayList.Add(institution_combo.Text);
 
             DBWrapper KratisisDB = new DBWrapper(Program.server_ip, Program.database, Program.username, Program.password);
             KratisisDB.Connect();
