@@ -54,16 +54,13 @@ namespace PublicRelations
             this.InitializeComponent();
             this.mode = mode1;
             this.row = row1;
-            DataTable dataTable1 = new DataTable();
-            DataTable dataTable2 = new DataTable();
             DBWrapper dbWrapper = new DBWrapper(Program.server_ip, Program.database, Program.username, Program.password);
             dbWrapper.Connect();
             try
             {
                 // The combo's display and value columns below must exist in this table, or binding
                 // fails.
-                dataTable1 = dbWrapper.institution_types();
-                this.type_combo.DataSource = dataTable1;
+                this.type_combo.DataSource = dbWrapper.institution_types();
                 this.type_combo.DisplayMember = "Type";
                 this.type_combo.ValueMember = "Spcode";
                 // Clears the automatic first-item selection that binding a DataSource makes, so a new
@@ -72,22 +69,22 @@ namespace PublicRelations
 
                 if (this.mode == "update")
                 {
-                    dataTable2 = dbWrapper.get_institution(this.row);
+                    DataTable institution = dbWrapper.get_institution(this.row);
                     // Assumes get_institution returned at least one row; an unknown row id throws
                     // here. Only the first row is used.
-                    this.type_combo.SelectedValue = dataTable2.Rows[0]["Focode"];
-                    this.title_box.Text = dataTable2.Rows[0]["Name"].ToString();
-                    this.address_box.Text = dataTable2.Rows[0]["Address"].ToString();
-                    this.number_box.Text = dataTable2.Rows[0]["Number"].ToString();
-                    this.city_box.Text = dataTable2.Rows[0]["City"].ToString();
-                    this.zip_box.Text = dataTable2.Rows[0]["Zip"].ToString();
-                    this.phone_box.Text = dataTable2.Rows[0]["Phone"].ToString();
-                    this.phone2_box.Text = dataTable2.Rows[0]["Phone1"].ToString();
-                    this.area_box.Text = dataTable2.Rows[0]["Area"].ToString();
-                    this.website_box.Text = dataTable2.Rows[0]["Site"].ToString();
-                    this.fax_box.Text = dataTable2.Rows[0]["Fax"].ToString();
-                    this.mail_box.Text = dataTable2.Rows[0]["Email"].ToString();
-                    this.notes_box.Text = dataTable2.Rows[0]["Memo"].ToString();
+                    this.type_combo.SelectedValue = institution.Rows[0]["Focode"];
+                    this.title_box.Text = institution.Rows[0]["Name"].ToString();
+                    this.address_box.Text = institution.Rows[0]["Address"].ToString();
+                    this.number_box.Text = institution.Rows[0]["Number"].ToString();
+                    this.city_box.Text = institution.Rows[0]["City"].ToString();
+                    this.zip_box.Text = institution.Rows[0]["Zip"].ToString();
+                    this.phone_box.Text = institution.Rows[0]["Phone"].ToString();
+                    this.phone2_box.Text = institution.Rows[0]["Phone1"].ToString();
+                    this.area_box.Text = institution.Rows[0]["Area"].ToString();
+                    this.website_box.Text = institution.Rows[0]["Site"].ToString();
+                    this.fax_box.Text = institution.Rows[0]["Fax"].ToString();
+                    this.mail_box.Text = institution.Rows[0]["Email"].ToString();
+                    this.notes_box.Text = institution.Rows[0]["Memo"].ToString();
                 }
             }
             finally

@@ -346,11 +346,9 @@ namespace PublicRelations
         public section_form(string mode1, int row1)
         {
             InitializeComponent();
-            System.Data.DataTable data1 = new System.Data.DataTable();
             DBWrapper KratisisDB = new DBWrapper(Program.server_ip, Program.database, Program.username, Program.password);
             KratisisDB.Connect();
-            data1 = KratisisDB.idrimata_list();
-            institution_combo.DataSource = data1;
+            institution_combo.DataSource = KratisisDB.idrimata_list();
             institution_combo.DisplayMember = "Name";
             institution_combo.ValueMember = "sid";
             // Clears the selection that binding a DataSource makes automatically, so a new section
@@ -365,25 +363,24 @@ namespace PublicRelations
             // unchanged to section_operations on save.
             if (mode == "update")
             {
-                System.Data.DataTable data2 = new System.Data.DataTable();
                 // Assumes the section exists. An empty result makes Rows[0] throw.
-                data2 = KratisisDB.section_data(row);
+                System.Data.DataTable section = KratisisDB.section_data(row);
                 // SelectedValue is matched against the "sid" column, so Focode must hold one of
                 // those ids. If none matches, SelectedValue stays null and the next line throws.
-                institution_combo.SelectedValue = int.Parse(data2.Rows[0]["Focode"].ToString());
+                institution_combo.SelectedValue = int.Parse(section.Rows[0]["Focode"].ToString());
                 institution_id = int.Parse(institution_combo.SelectedValue.ToString());
-                section_title.Text = data2.Rows[0]["Name"].ToString();
-                address_box.Text = data2.Rows[0]["Address"].ToString();
-                number_box.Text = data2.Rows[0]["Number"].ToString();
-                city_box.Text = data2.Rows[0]["City"].ToString();
-                zip_box.Text = data2.Rows[0]["Zip"].ToString();
-                phone_box.Text = data2.Rows[0]["Phone"].ToString();
-                phone2_box.Text = data2.Rows[0]["Phone1"].ToString();
-                area_box.Text = data2.Rows[0]["Area"].ToString();
-                website_box.Text = data2.Rows[0]["Site"].ToString();
-                fax_box.Text = data2.Rows[0]["Fax"].ToString();
-                mail_box.Text = data2.Rows[0]["Email"].ToString();
-                notes_box.Text = data2.Rows[0]["Memo"].ToString();
+                section_title.Text = section.Rows[0]["Name"].ToString();
+                address_box.Text = section.Rows[0]["Address"].ToString();
+                number_box.Text = section.Rows[0]["Number"].ToString();
+                city_box.Text = section.Rows[0]["City"].ToString();
+                zip_box.Text = section.Rows[0]["Zip"].ToString();
+                phone_box.Text = section.Rows[0]["Phone"].ToString();
+                phone2_box.Text = section.Rows[0]["Phone1"].ToString();
+                area_box.Text = section.Rows[0]["Area"].ToString();
+                website_box.Text = section.Rows[0]["Site"].ToString();
+                fax_box.Text = section.Rows[0]["Fax"].ToString();
+                mail_box.Text = section.Rows[0]["Email"].ToString();
+                notes_box.Text = section.Rows[0]["Memo"].ToString();
             }
             // The connection is closed only when loading succeeds. An exception above leaves it
             // open.
