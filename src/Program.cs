@@ -40,7 +40,6 @@ namespace PublicRelations
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            System.Text.Encoding utf8 = System.Text.Encoding.UTF8;
            
 
             DevExpress.UserSkins.BonusSkins.Register();

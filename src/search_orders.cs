@@ -657,8 +657,7 @@ namespace PublicRelations
 			
 			// Starts the file through its Windows file association, which opens it in the program
 			// registered for .xls; Mono opens no document that way, so on Linux xdg-open is started.
-			Process myProcess;
-			myProcess = new Process();
+			Process myProcess = new Process();
 			myProcess.StartInfo.FileName=Environment.OSVersion.Platform==PlatformID.Unix ? "xdg-open" : filename;
 			myProcess.StartInfo.Arguments=Environment.OSVersion.Platform==PlatformID.Unix ? "\""+filename.Replace('\\','/')+"\"" : "";
 			myProcess.Start();
