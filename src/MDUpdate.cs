@@ -232,7 +232,6 @@ namespace PublicRelations
         public static Hashtable read_local_config(string versionFile)
         {
             Hashtable versionInfo = new Hashtable();
-            ArrayList versionChildren_temp = new ArrayList();
 
             if (File.Exists(versionFile))
             {
@@ -367,8 +366,6 @@ namespace PublicRelations
 
                     doc.Load(textReader);
                     webResponse.Close();
-                    XmlElement rootElement = doc.DocumentElement;
-                    XmlNodeList hashChildren = rootElement.SelectNodes("//hashes");
                     XmlNodeList versionChildren = doc.SelectNodes("version");
 
                     XmlNode revision = versionChildren.Item(0).SelectSingleNode("revision");
