@@ -192,7 +192,7 @@ namespace PublicRelations
 			this.export_button.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
 			this.export_button.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
 			this.export_button.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
-			this.export_button.Image = ((System.Drawing.Image)(PublicRelations.Properties.Resources.icon_excel_16x16));
+			this.export_button.Image = PublicRelations.Properties.Resources.icon_excel_16x16;
 			this.export_button.Location = new System.Drawing.Point(817, 135);
 			this.export_button.Name = "export_button";
 			this.export_button.Size = new System.Drawing.Size(133, 27);
@@ -205,7 +205,7 @@ namespace PublicRelations
 			this.print_button.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
 			this.print_button.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
 			this.print_button.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
-			this.print_button.Image = ((System.Drawing.Image)(PublicRelations.Properties.Resources.icon_printer));
+			this.print_button.Image = PublicRelations.Properties.Resources.icon_printer;
 			this.print_button.Location = new System.Drawing.Point(669, 135);
 			this.print_button.Name = "print_button";
 			this.print_button.Size = new System.Drawing.Size(133, 27);
@@ -319,7 +319,7 @@ namespace PublicRelations
 			// 
 			this.buttonX1.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
 			this.buttonX1.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
-			this.buttonX1.Image = ((System.Drawing.Image)(PublicRelations.Properties.Resources.search));
+			this.buttonX1.Image = PublicRelations.Properties.Resources.search;
 			this.buttonX1.Location = new System.Drawing.Point(4, 135);
 			this.buttonX1.Name = "buttonX1";
 			this.buttonX1.Size = new System.Drawing.Size(133, 27);
